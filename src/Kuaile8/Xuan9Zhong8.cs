@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Lottery.Award.Checker;
+
+namespace Lottery.Award.Calculation.Kuaile8
+{
+    /// <summary>
+    /// 玩法名称：选九中8
+    /// </summary>
+    internal sealed class Xuan9Zhong8 : WinFunctionKuaile8Base
+    {
+        /// <summary>
+        /// 玩法标识
+        /// </summary>
+        public override string Id
+        {
+            get { return "Xuan9Zhong8"; }
+        }
+
+        /// <summary>
+        /// 玩法名称
+        /// </summary>
+        public override string Name
+        {
+            get { return "选九中8"; }
+        }
+
+        /// <summary>
+        /// 玩法提示
+        /// </summary>
+        public override string Tip
+        {
+            get { return "猜开奖号码任意九个。"; }
+        }
+
+        /// <summary>
+        /// 玩法示例
+        /// </summary>
+        public override string Example
+        {
+            get { return "投注同时命中八个号码，即为中任9中8奖。"; }
+        }
+
+        /// <summary>
+        /// 投注项数
+        /// </summary>
+        public override int? BetContentCount
+        {
+            get { return 9; }
+        }
+
+        /// <summary>
+        /// Wins only when exactly 8 of the 9 bet numbers are drawn.
+        /// </summary>
+        public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+            Result result = new Result();
+            try
+            {
+                var r = this.Checker.CheckGameResultAndBetContent(gameResult, betContent);
+                if (r.Code != Lib.Response.Code.Success)
+                {
+                    result.SetResult(r); return result;
+                }
+                // A draw with duplicates would make Except undercount, so it is rejected.
+                r = this.Checker.CheckGameResultIsMustDiffrent(gameResult);
+                if (r.Code != Lib.Response.Code.Success)
+                {
+                    result.SetResult(r); return result;
+                }
+                // Non-numeric segments throw, and the catch reports FailServer.
+                var bet = betContent.Split(',').Select(q => Convert.ToInt32(q)).ToList();
+                r = this.Checker.CheckBetContentIsMustDiffrent(bet);
+                if (r.Code != Lib.Response.Code.Success)
+                {
+                    result.SetResult(r); return result;
+                }
+                // count = 20 - hits. For example, 8 hits gives 20 - 8 = 12.
+                var count = gameResult.Except(bet).Count();
+                // Exactly 12 misses means exactly 8 hits. 9 hits (11 misses) is not a win here.
+                result.WinState = count == 12 ? WinState.Win : WinState.NotWin;
+                result.SetCode(Lib.Response.Code.Success);
+            }
+            catch (Exception ex)
+            {
+                result.SetCode(Lib.Response.Code.FailServer);
+                result.InnerMessage = ex.Message;
+            }
+            return result;
+        }
+    }
+}

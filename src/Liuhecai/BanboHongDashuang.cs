@@ -1,0 +1,78 @@
+using Lottery.Award.Checker;
+using Lottery.Award.Calculation.LotteryInterface;
+using Lottery.Award.Checker.LHCCheckers;
+using Lottery.Core.Lotteries;
+using Lottery.Core.Lotteries.Types;
+using Lottery.Lib.Response;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Lottery.Award.Checker.LHC;
+
+namespace Lottery.Award.Calculation.Liuhecai
+{
+    /// <summary>
+    /// 半波：红大双
+    /// </summary>
+    internal sealed class BanboHongDashuang : WinFunctionLHCBase
+    {
+        public override string Id => "6hcHongDashuang";
+        public override string Name => "半波：红大双";
+
+        public override string Tip => "以特码的波色、单双及大小为一个投注组合，当期特码开出符合投注组合，即视为中奖";
+
+        public override string Example => "以特码的波色、单双及大小为一个投注组合，当期特码开出符合投注组合，即视为中奖";
+
+        /// <summary>
+        /// Wins when the special number is red, big (25 or more) and even. A 49 is a tie.
+        /// </summary>
+        public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+
+            var result = new Result();
+            try
+            {
+                var gameResultResult = Checker.CheckGameResult(gameResult);
+                if (gameResultResult.Code != Code.Success)
+                {
+                    result.SetResult(gameResultResult);
+                    return result;
+                }
+                // The draw must have seven distinct numbers before the special number is read.
+                var resultIsMustDiffrent = this.Checker.CheckGameResultIsMustDiffrent(gameResult);
+                if (resultIsMustDiffrent.Code != Code.Success)
+                {
+                    result.SetResult(resultIsMustDiffrent);
+                    return result;
+                }
+                // Index 6 is the seventh ball, the special number.
+                const int opencode = 6;
+                // Red numbers. Among them only 30, 34, 40 and 46 are 25 or more and even.
+                int[] arr= { 1, 2, 7, 8, 12, 13, 18, 19, 23, 24, 29, 30, 34, 35, 40, 45, 46 };
+                // The 49 tie is settled before the size and parity tests.
+                if (gameResult[opencode] != 49)
+                {
+                    // Example: 40 wins, 35 loses because it is odd, and 24 loses because it is
+                    // small.
+                    if (gameResult[opencode] >= 25 && gameResult[opencode] % 2 == 0 && arr.Any(s => s == gameResult[opencode]))
+                    {
+                        result.WinState = WinState.Win;
+                    }
+                    else
+                    {
+                        result.WinState = WinState.Lose;
+                    }
+                }
+                else
+                    result.WinState = WinState.With;
+                result.SetCode(Code.Success);
+            }
+            catch (Exception ex)
+            {
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = ex.Message;
+            }
+            return result;
+        }
+    }
+}

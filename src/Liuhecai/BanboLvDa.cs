@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using Lottery.Lib.Response;
+using Lottery.Lib;
+using Lottery.Award.Checker;
+
+namespace Lottery.Award.Calculation.Liuhecai {
+	/// <summary>
+	/// Wins only when the special number is at least 25 and in the listed group. 27 wins, while 21
+	/// loses as small.
+	/// </summary>
+	internal sealed class BanboLvDa : WinFunctionLHCBase {
+		override public String Id { get { return "60036"; } }
+		override public String Name { get { return "半波：绿大"; } }
+		override public String Tip { get { return "以号码的波色、大小为一个投注组合，当期特码开出符合投注组合，即视为中奖。"; } }
+		override public String Example { get { return "以号码的波色、大小为一个投注组合，当期特码开出符合投注组合，即视为中奖。"; } }
+		override public Lib.Response.Result Execute(List<Int32> gameResult, String betContent = null, String position = null) {
+			var result = new Result();
+			try {
+				var result2 = Checker.CheckGameResult(gameResult);
+				if (result2.Code != Code.Success) { result.SetResult(result2); return result; }
+				var result3 = Checker.CheckGameResultIsMustDiffrent(gameResult);
+				if (result3.Code != Code.Success) { result.SetResult(result3); return result; }
+				//复合中奖
+				const Int32 actualIndex = 6;
+				// 49 is in this list, and only the != 49 test keeps it from winning.
+				var lvDaNumbers = new Int32[] { 5, 6, 11, 16, 17, 21, 22, 27, 28, 32, 33, 38, 39, 43, 44, 49 };
+				// Index 6 is the special number. 49 falls through to the stake-return branch.
+				if (gameResult[actualIndex] != 49 && gameResult[actualIndex] >= 25 && lvDaNumbers.Any(s => s == gameResult[actualIndex])) {
+					result.WinState = WinState.Win;
+				} else if (gameResult[actualIndex] == 49) {
+					result.WinState = WinState.With;
+				} else {
+					result.WinState = WinState.Lose;
+				}
+				result.SetCode(Code.Success);
+			} catch (Exception ex) {
+				result.SetCode(Code.FailServer);
+				result.InnerMessage = ex.Message;
+			}
+			return result;
+		}
+	}
+}

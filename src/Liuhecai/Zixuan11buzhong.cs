@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using Lottery.Lib.Core;
+using Lottery.Lib.Response;
+using Lottery.Lib.Validaton;
+using Lottery.Award.Checker;
+
+namespace Lottery.Award.Calculation.Liuhecai
+{
+    /// <summary>
+    /// "None of these" bet with an eleven-number pick. Settlement matches the other variants.
+    /// </summary>
+    internal sealed class Zixuan11buzhong : WinFunctionLHCBase
+    {
+        public override string Id
+        {
+            get
+            {
+                return "60080";
+            }
+        }
+
+        public override string Name
+        {
+            get
+            {
+                return "自选：十一不中";
+            }
+        }
+
+        public override string Tip
+        {
+            get
+            {
+                return "\r\n挑选5~12个号码为一个组合，当期号码(所有正码与最后开出的特码)皆没有坐落于投注时所挑选之号码组合内，则视为中奖，若是有任何一个当期号码开在所挑选的号码组合情形视为不中奖。";
+            }
+        }
+
+        public override string Example
+        {
+            get
+            {
+                return "\r\n例如当期号码为19,24,17,34,40,39,特别号49，所挑选5个号码(称为五不中)，若所挑选的号码内皆沒有坐落于当期号码，则为中奖";
+            }
+        }
+
+        /// <summary>
+        /// Declared pick size for this play. It is the distinguishing value among the variants.
+        /// </summary>
+        public override int? BetContentCount
+        {
+            get
+            {
+                return 11;
+            }
+        }
+
+        /// <summary>
+        /// Settles one bet. Validations short-circuit, and the first failing Result is copied into
+        /// the returned result.
+        /// </summary>
+        public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+            Result result = new Result();
+            try
+            {
+                Result validateResult = Checker.CheckGameResultAndBetContent(gameResult, betContent);
+                if (validateResult.Code != Code.Success)
+                {
+                    result.SetResult(validateResult);
+                    return result;
+                }
+
+                // This check guards the "== 7" test. Duplicated drawn numbers would shrink the
+                // Except result.
+                Result gameResultMustDiffrentvalidateResult = Checker.CheckGameResultIsMustDiffrent(gameResult);
+                if (gameResultMustDiffrentvalidateResult.Code != Code.Success)
+                {
+                    result.SetResult(gameResultMustDiffrentvalidateResult);
+                    return result;
+                }
+
+                // Picks are parsed from a comma list. Malformed input throws into the catch and
+                // becomes FailServer.
+                List<int> betNumbers = betContent.Split(',').Select(q => Convert.ToInt32(q)).ToList();
+                Result referenceValueMustDiffrentvalidateResult = Checker.CheckBetContentIsMustDiffrent(betNumbers);
+                if (referenceValueMustDiffrentvalidateResult.Code != Code.Success)
+                {
+                    result.SetResult(referenceValueMustDiffrentvalidateResult);
+                    return result;
+                }
+
+                // Seven survivors means every drawn number missed the picks, and one hit is enough
+                // to lose. For example, picks 1-11 against 19,24,17,34,40,39,49 win.
+                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lost;
+                result.SetCode(Code.Success);
+            }
+            catch (Exception ex)
+            {
+                // Failures become FailServer, with the exception message kept.
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = ex.Message;
+            }
+
+            return result;
+        }
+    }
+}

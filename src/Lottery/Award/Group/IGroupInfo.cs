@@ -1,0 +1,12 @@
+namespace Lottery.Award.Group
+{
+    /// <summary>
+    /// This is the code and display name of a group.
+    /// </summary>
+    public interface IGroupInfo
+    {
+        string Code { get; }
+
+        string Name { get; }
+    }
+}

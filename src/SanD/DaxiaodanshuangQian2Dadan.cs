@@ -1,0 +1,41 @@
+using Lottery.Award.Checker;
+using Lottery.Lib.Response;
+using Lottery.Lib.Utility;
+using System;
+using System.Collections.Generic;
+
+namespace Lottery.Award.Calculation.SanD
+{
+    /// <summary>
+    /// Wins when the first digit is big (5 to 9) and the second is odd. For example, 6,3,2 wins and
+    /// 6,4,2 does not.
+    /// </summary>
+    internal sealed class DaxiaodanshuangQian2Dadan : WinFunction3DBase
+    {
+        public override string Id { get { return "a12"; } }
+        public override string Name { get { return "大小单双前二：大单"; } }
+
+        public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+            var result = new Result();
+            try
+            {
+                var check = Checker.CheckGameResult(gameResult);
+                // On a failed check the goto skips SetCode, so the checker's own result is what
+                // gets returned.
+                if (check.Code != Code.Success) { result.SetResult(check); goto Result; }
+
+                result.WinState = gameResult[0] >= 5 && gameResult[1] % 2 != 0 ? WinState.Award : WinState.NotAward;
+
+                result.SetCode(Code.Success);
+            }
+            catch (Exception exc)
+            {
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = exc.Message;
+            }
+            Result:
+            return result;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using Lottery.Award.Checker;
+using Lottery.Lib.Response;
+using Lottery.Lib.Utility;
+using System;
+using System.Collections.Generic;
+
+namespace Lottery.Award.Calculation.SanD
+{
+    /// <summary>
+    /// Wins when the first two digits are both small (0 to 4). For example, 4,4,9 wins and 4,5,9
+    /// does not.
+    /// </summary>
+    internal sealed class DaxiaodanshuangQian2Xiaoxiao : WinFunction3DBase
+    {
+        public override string Id { get { return "a16"; } }
+        public override string Name { get { return "大小单双前二：小小"; } }
+
+        public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+            var result = new Result();
+            try
+            {
+                var check = Checker.CheckGameResult(gameResult);
+                // On a failed check the goto skips SetCode, so the checker's own result is what
+                // gets returned.
+                if (check.Code != Code.Success) { result.SetResult(check); goto Result; }
+
+                result.WinState = gameResult[0] <= 4 && gameResult[1] <= 4 ? WinState.Award : WinState.NotAward;
+
+                result.SetCode(Code.Success);
+            }
+            catch (Exception exc)
+            {
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = exc.Message;
+            }
+            Result:
+            return result;
+        }
+    }
+}

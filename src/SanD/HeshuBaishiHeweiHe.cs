@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Lottery.Lib.Response;
+
+namespace Lottery.Award.Calculation.SanD
+{
+    /// <summary>
+    /// 和数：百十和尾合
+    /// </summary>
+    internal sealed class HeshuBaishiHeweiHe : WinFunction3DBase
+    {
+        public sealed override string Id
+        {
+            get
+            {
+                return "3dHeshuBaishiHeweiHe";
+            }
+        }
+
+        public sealed override string Name
+        {
+            get
+            {
+                return "和数：百十和尾合";
+            }
+        }
+
+        public sealed override string Tip
+        {
+            get
+            {
+                return @"
+开奖结果百十位、十个位或百个位数字总和的个位数为1、2、3、5、7时为“质数”，若为0、4、6、8、9时为“合数”，当投注号码与开奖结果的质合相符时，即为中奖。
+开奖结果百十个位数字总和的个位数为1、2、3、5、7时为“质数”，若为0、4、6、8、9时为“合数”，当投注号码与开奖结果的质合相符时，即为中奖。";
+            }
+        }
+
+        public sealed override string Example
+        {
+            get
+            {
+                return @"
+举例：投注者购买百十位合，当期开奖结果如为957（百9+十5=14，尾数4为合数），则视为中奖。
+举例：投注者购买百十个位質，当期开奖结果如为957（百9+十5+个7=21，尾数1为質数），则视为中奖。";
+            }
+        }
+
+
+        /// <summary>
+        /// Wins when the last digit of hundreds+tens is composite (0, 4, 6, 8 or 9).
+        /// </summary>
+        public sealed override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+            Result result = new Result();
+            try
+            {
+                Result checkerResult = Checker.CheckGameResult(gameResult);
+                if (checkerResult.Code != Code.Success)
+                {
+                    result.SetResult(checkerResult);
+                    return result;
+                }
+
+                // Take(2) is the hundreds and tens digits. For 957: 9+5=14, so temp is 4.
+                var temp = gameResult.Take(2).Sum() % 10;
+                // The outcome is inverted from the prime rule: a prime test that fails means a
+                // win. temp != 0 guards the Range count. For 4 the divisor 2 makes it composite,
+                // which wins.
+                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.NoWin : WinState.Win;
+                result.SetCode(Code.Success);
+            }
+            catch (Exception ex)
+            {
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = ex.Message;
+            }
+            return result;
+        }
+    }
+}

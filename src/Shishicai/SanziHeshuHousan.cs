@@ -1,0 +1,128 @@
+namespace Lottery.Award.Calculation.Shishicai
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
+    using Lottery.Award.Calculation.GroupInterface;
+    using Lottery.Lib.Response;
+
+    /// <summary>
+    /// 三字和数：后三
+    /// </summary>
+    internal sealed class SanziHeshuHousan : WinFunctionShishicaiBase, IEZHSGroup
+    {
+        #region ID
+
+        public override string Id
+        {
+            get
+            {
+                return "sscSanziHeshuHousan";
+            }
+        }
+
+        #endregion ID
+
+        #region Name
+
+        public override string Name
+        {
+            get
+            {
+                return "三字和数：后三";
+            }
+        }
+
+        #endregion Name
+
+        #region Tip
+
+        public override string Tip
+        {
+            get
+            {
+                return @"
+后三：如开出之号码的第三球（佰位）、第四球（拾位）及第五球（个位）相加的和数与下注选择的范围相同，则视为中奖，其余情形视为不中奖。
+";
+            }
+        }
+
+        #endregion Tip
+
+        #region Example
+
+        public override string Example
+        {
+            get
+            {
+                return @"
+后三：如开出之号码的第三球（佰位）、第四球（拾位）及第五球（个位）相加的和数与下注选择的范围相同，则视为中奖，其余情形视为不中奖。
+";
+            }
+        }
+
+        #endregion Example
+
+        #region BetContentCount
+
+        public override int? BetContentCount
+        {
+            get
+            {
+                return 1;
+            }
+        }
+
+        #endregion BetContentCount
+
+        #region BetContentMinNum
+
+        public override int BetContentMinNum { get; }
+
+        #endregion BetContentMinNum
+
+        #region BetContentMaxNum
+
+        public override int BetContentMaxNum { get; } = 27;
+
+        #endregion BetContentMaxNum
+
+        #region Execute
+
+        /// <summary>
+        /// Wins when the sum of the last three drawn digits equals the bet number. The bet lies
+        /// between BetContentMinNum (0) and BetContentMaxNum (27).
+        /// </summary>
+        public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+            Result result = new Result();
+            try
+            {
+                Result checkResult = this.Checker.CheckGameResultAndBetContent(gameResult, betContent);
+                if (checkResult.Code != Code.Success)
+                {
+                    result.SetResult(checkResult);
+                    return result;
+                }
+                // Skip(2).Take(3) reads indexes 2, 3 and 4, the hundreds, tens and units digits.
+                // For the draw 02352 the sum is 3+5+2 = 10.
+                int houSan = gameResult.Skip(2).Take(3).Sum();
+                // Only one exact sum wins. The bet is a single number and is not matched against a
+                // range.
+                result.WinState = houSan == Convert.ToInt32(betContent) ? WinState.Win : WinState.Lose;
+                result.SetCode(Code.Success);
+            }
+            catch (Exception ex)
+            {
+                // A bet that is not numeric throws in Convert.ToInt32 and is reported as
+                // FailServer.
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = ex.Message;
+            }
+            return result;
+        }
+
+        #endregion Execute
+    }
+}

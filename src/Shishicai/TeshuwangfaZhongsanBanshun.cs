@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Lottery.Award.Calculation.GroupInterface;
+using Lottery.Lib.Response;
+
+namespace Lottery.Award.Calculation.Shishicai
+{
+    /// <summary>
+    /// 时时彩_(特殊玩法_中三)_半顺
+    /// </summary>
+    internal sealed class TeshuwangfaZhongsanBanshun : WinFunctionShishicaiBase, IZX3Group
+    {
+        /// <summary>
+        /// Id
+        /// </summary>
+        public override string Id => "sscTeshuwangfaZhongsanBanshun";
+
+        /// <summary>
+        /// 名称
+        /// </summary>
+        public override string Name => "特殊玩法中三：半顺";
+
+        /// <summary>
+        /// 小提示
+        /// </summary>
+        public override string Tip => @"
+半顺：中奖号码的拾位佰位千位任意两位数字相连，不分顺序。（不包括顺子、对子。）----如中奖号码为125、540、390、706，中奖号码有两位数字相连，则投注半顺者视为中奖，其它视为不中奖。如果开奖号码为顺子、对子,则半顺视为不中奖。--如中奖号码为123、901、556、233，视为不中奖。
+";
+
+        /// <summary>
+        /// 举例
+        /// </summary>
+        public override string Example => @"
+半顺：中奖号码的拾位佰位千位任意两位数字相连，不分顺序。（不包括顺子、对子。）----如中奖号码为125、540、390、706，中奖号码有两位数字相连，则投注半顺者视为中奖，其它视为不中奖。如果开奖号码为顺子、对子,则半顺视为不中奖。--如中奖号码为123、901、556、233，视为不中奖。
+";
+
+        /// <summary>
+        /// 执行
+        /// </summary>
+        /// <param name="gameResult">开奖号</param>
+        /// <param name="betContent">投注内容</param>
+        /// <param name="position">位置</param>
+        /// <returns></returns>
+        public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+            // All outcomes, including failures, are returned through this Result.
+            var result = new Result();
+            try
+            {
+                // An invalid draw returns the checker's result, and no win state is set.
+                var resultChecker = Checker.CheckGameResult(gameResult);
+
+                if (resultChecker.Code != Code.Success)
+                {
+                    result.SetResult(resultChecker);
+                    return result;
+                }
+
+                // This takes the three numbers at indexes 1, 2 and 3.
+                var zhong3 = gameResult.Skip(1).Take(3).ToList();
+
+                // The remap applies only when a zero is present, so that 9 and 0 count as
+                // adjacent.
+                if (zhong3.Any(t => t == 0)) //变号数//0->10
+                {
+                    // Zero becomes 10 and digits below 5 gain 10. For example, 3,9,0 becomes
+                    // 13,9,10, which sorts to 9,10,13.
+                    zhong3 = zhong3.ConvertAll(i => i < 5 ? i + 10 : i);
+                }
+
+                // A count of 3 means three different digits, which excludes pairs and triples.
+                var group = zhong3.GroupBy(t => t).Count();
+                var temporary = zhong3.OrderBy(t => t).ToList();
+                // If the slice holds fewer than three numbers, this indexing throws and the result
+                // becomes FailServer.
+                var judge = (temporary[1] - temporary[0] == 1) || (temporary[2] - temporary[1] == 1);
+                // A span above 2 rules out full straights. For example, 9,10,13 has a span of 4
+                // and one adjacent gap, so it wins, while 9,10,11 does not.
+                result.WinState = @group == 3 && temporary.Last() - temporary.First() > 2 && judge ? WinState.Win : WinState.NotWin;
+                result.SetCode(Code.Success);
+            }
+            catch (Exception e)
+            {
+                // Exceptions are reported as FailServer, with the message kept as the inner
+                // message.
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = e.Message;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Lottery.Award.Calculation.Algorithm;
+using Lottery.Lib.Response;
+using System;
+
+namespace Lottery.Award.Calculation.Shishicai
+{
+    /// <summary>
+    /// 庄闲：闲单
+    /// </summary>
+    internal sealed class ZhuangxianXiandan : WinFunctionShishicaiBase
+    {
+        public override string Id => "20212";
+        public override string Name => "庄闲：闲单";
+        public override string Tip => string.Empty;
+
+        public override string Example => string.Empty;
+
+        /// <summary>
+        /// Player odd: wins when the player point (Another) is odd. This is the complement of the
+        /// player-even bet.
+        /// </summary>
+        public override Result Execute(System.Collections.Generic.List<int> gameResult, string betContent = null, string position = null)
+        {
+            Result res = new Result();
+            try
+            {
+                // An invalid draw returns the checker's failure code with WinState left unset.
+                Result checkRes = this.Checker.CheckGameResult(gameResult);
+                if (checkRes.Code != Code.Success)
+                {
+                    res.SetResult(checkRes);
+                    return res;
+                }
+                var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
+                // Using != 0 rather than == 1 keeps the test correct even for a negative
+                // remainder.
+                res.WinState = (point.Another % 2 != 0) ? WinState.XinWin : WinState.Lose;
+                res.SetCode(Code.Success);
+            }
+            catch (Exception e)
+            {
+                res.SetCode(Code.FailServer);
+                res.InnerMessage = e.Message;
+            }
+            return res;
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using Lottery.Award.Checker;
+using Lottery.Lib.Response;
+using Lottery.Award.Calculation.GroupInterface;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Lottery.Award.Calculation.ShiyiXuanwu
+{
+    /// <summary>
+    /// 总尾大
+    /// </summary>
+    internal sealed class ZongweiDa : WinFunction11X5Base
+    {
+        #region Public method
+
+        /// <summary>
+        /// Wins when the last digit of the sum is 5 to 9. For example, 03 08 02 07 06 sums to 26,
+        /// whose last digit 6 wins.
+        /// </summary>
+        public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
+        {
+            Result result = new Result();
+            try
+            {
+                var resultGame = Checker.CheckGameResult(gameResult);
+                if (resultGame.Code != Lib.Response.Code.Success)
+                {
+                    result.SetResult(resultGame);
+                    return result;
+                }
+
+                // Draws that repeat a number are rejected before the sum is taken. A failed check
+                // returns that checker's result unchanged.
+                var resultGameIsMustDiffrent = Checker.CheckGameResultIsMustDiffrent(gameResult);
+                if (resultGameIsMustDiffrent.Code != Lib.Response.Code.Success)
+                {
+                    result.SetResult(resultGameIsMustDiffrent);
+                    return result;
+                }
+
+                var sum = gameResult.Sum();
+                // sum % 10 gives the last digit, because the sum is never negative for a valid
+                // draw. A sum of 35 gives 5, which wins.
+                result.WinState = sum % 10 >= 5 ? WinState.Win : WinState.Lose;
+                result.SetCode(Lib.Response.Code.Success);
+            }
+            catch (Exception ex)
+            {
+                // Any exception becomes a FailServer result, and the exception text is kept in
+                // InnerMessage.
+                result.SetCode(Lib.Response.Code.FailServer);
+                result.InnerMessage = ex.Message;
+            }
+            return result;
+
+        }
+
+        #endregion
+
+        #region Property
+
+        public override string Id
+        {
+            get
+            {
+                return "50008";
+            }
+        }
+        public override string Name
+        {
+            get
+            {
+                return "总尾大";
+            }
+        }
+
+        public override string Tip
+        {
+            get
+            {
+                return "提示：所有开奖号码数字加总值的尾数，大于或等于5为尾大，则视为中奖。";
+            }
+        }
+
+        public override string Example
+        {
+            get
+            {
+                return "举例：投注者购买总尾大，当期开奖结果如为03 08 02 07 06（和26尾数6为大），则视为中奖。";
+            }
+        }
+
+        public override int? BetContentCount
+        {
+            get
+            {
+                return 1;
+            }
+        }
+        #endregion
+    }
+}
