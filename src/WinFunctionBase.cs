@@ -40,10 +40,10 @@ namespace Lottery.Award.Calculation
         public abstract string Name { get; }
 
         /// <summary>  /// 投注玩法提示  /// </summary>
-        public abstract string Tip { get; }
+        public virtual string Tip => string.Empty;
 
         /// <summary>  /// 投注玩法例子  /// </summary>
-        public abstract string Example { get; }
+        public virtual string Example => string.Empty;
 
         /// <summary>  /// 对应的彩种信息  /// </summary>
         public abstract ILotteryType LotteryType { get; }

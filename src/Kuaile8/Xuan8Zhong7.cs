@@ -88,7 +88,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 var count = gameResult.Except(bet).Count();
                 // Exactly 13 misses means exactly 7 hits. Eight hits (12 misses) is not a win for
                 // this play type.
-                result.WinState = count == 13 ? WinState.Win : WinState.NotWin;
+                result.WinState = count == 13 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -83,7 +83,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 // hits gives 20 - 8 = 12.
                 var count = gameResult.Except(bet).Count();
                 // 12 misses out of 20 means all 8 bet numbers were drawn.
-                result.WinState = count == 12 ? WinState.Win : WinState.NotWin;
+                result.WinState = count == 12 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

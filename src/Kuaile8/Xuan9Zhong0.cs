@@ -81,7 +81,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 // 20.
                 var count = gameResult.Except(bet).Count();
                 // Any single hit makes count 19 or less, which means no win.
-                result.WinState = count == 20 ? WinState.Win : WinState.NotWin;
+                result.WinState = count == 20 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -79,7 +79,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 // count = 20 - hits. For example, 5 hits gives 20 - 5 = 15.
                 var count = gameResult.Except(bet).Count();
                 // Only exactly 5 hits wins. 6 hits (14 misses) does not.
-                result.WinState = count == 15 ? WinState.Win : WinState.NotWin;
+                result.WinState = count == 15 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -80,7 +80,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 // count = 20 - hits. For example, 6 hits gives 20 - 6 = 14.
                 var count = gameResult.Except(bet).Count();
                 // Exactly 14 misses means exactly 6 hits.
-                result.WinState = count == 14 ? WinState.Win : WinState.NotWin;
+                result.WinState = count == 14 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -80,7 +80,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 // count = 20 - hits. For example, 7 hits gives 20 - 7 = 13.
                 var count = gameResult.Except(bet).Count();
                 // Exactly 13 misses means exactly 7 hits. Any other hit count loses.
-                result.WinState = count == 13 ? WinState.Win : WinState.NotWin;
+                result.WinState = count == 13 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -79,7 +79,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 // count = 20 - hits. For example, 8 hits gives 20 - 8 = 12.
                 var count = gameResult.Except(bet).Count();
                 // Exactly 12 misses means exactly 8 hits. 9 hits (11 misses) is not a win here.
-                result.WinState = count == 12 ? WinState.Win : WinState.NotWin;
+                result.WinState = count == 12 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

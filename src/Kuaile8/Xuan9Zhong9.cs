@@ -80,7 +80,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 // count = 20 - hits. For example, 9 hits gives 20 - 9 = 11.
                 var count = gameResult.Except(bet).Count();
                 // 11 misses out of 20 means every one of the 9 bet numbers was drawn.
-                result.WinState = count == 11 ? WinState.Win : WinState.NotWin;
+                result.WinState = count == 11 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

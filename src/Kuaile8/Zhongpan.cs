@@ -77,7 +77,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 var count = gameResult.Where(t => t <= 40);
                 // For example, 1-10 together with 41-50 gives 10 low numbers and wins. 11 low and
                 // 9 high loses.
-                result.WinState = count.Count() == 10 ? WinState.Win : WinState.NotWin;
+                result.WinState = count.Count() == 10 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

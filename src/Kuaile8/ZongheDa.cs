@@ -73,7 +73,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 }
                 // 810 is 20 times the mean of 1-80 (40.5). A sum of exactly 810 does not win here;
                 // that case belongs to ZongheHe.
-                result.WinState = gameResult.Sum() > 810 ? WinState.Win : WinState.NotWin;
+                result.WinState = gameResult.Sum() > 810 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

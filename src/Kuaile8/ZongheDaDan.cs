@@ -72,7 +72,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 }
                 // Odd and above 810 means at least 811. The Tip example sums to 827 and wins. A
                 // sum of 828 fails the odd test.
-                result.WinState = (gameResult.Sum() > 810 && gameResult.Sum() % 2 != 0) ? WinState.Win : WinState.NotWin;
+                result.WinState = (gameResult.Sum() > 810 && gameResult.Sum() % 2 != 0) ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -71,7 +71,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 }
                 // Even and above 810 means at least 812. The Tip example sums to 828 and wins. A
                 // sum of exactly 810 is even but does not win.
-                result.WinState = (gameResult.Sum() > 810 && gameResult.Sum() % 2 == 0) ? WinState.Win : WinState.NotWin;
+                result.WinState = (gameResult.Sum() > 810 && gameResult.Sum() % 2 == 0) ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

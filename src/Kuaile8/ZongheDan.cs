@@ -73,7 +73,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                 }
                 // % 2 != 0 is used because the sum of positive numbers is never negative, so odd
                 // always gives 1. For example, 827 wins and 828 does not.
-                result.WinState = gameResult.Sum() % 2 != 0 ? WinState.Win : WinState.NotWin;
+                result.WinState = gameResult.Sum() % 2 != 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -73,7 +73,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                     result.SetResult(r); return result;
                 }
                 // Equality is exact. Both 809 and 811 lose.
-                result.WinState = gameResult.Sum() == 810 ? WinState.Win : WinState.NotWin;
+                result.WinState = gameResult.Sum() == 810 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -72,7 +72,7 @@ namespace Lottery.Award.Calculation.Kuaile8
                     result.SetResult(r); return result;
                 }
                 // For example, 828 wins and 827 does not.
-                result.WinState = gameResult.Sum() % 2 == 0 ? WinState.Win : WinState.NotWin;
+                result.WinState = gameResult.Sum() % 2 == 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

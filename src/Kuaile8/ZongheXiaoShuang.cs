@@ -1,6 +1,5 @@
 using Lottery.Award.Checker;
 using Lottery.Core.Lotteries;
-using Lottery.Lib.Extentions;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaileshifen
@@ -48,7 +47,7 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                 // and 10 loses.
                 result.WinState = (gameResultIndex >= 11)
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

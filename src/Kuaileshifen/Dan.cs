@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaileshifen
@@ -47,7 +46,7 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                 // An odd ball wins. For example 19 and 5 win, while 8 and 16 lose.
                 result.WinState = (gameResultIndex % 2 != 0)
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaileshifen
@@ -56,7 +55,7 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                 // give 0, which is even.
                 result.WinState = (sum % 2 != 0)
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaileshifen
@@ -55,7 +54,7 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                 // An even digit sum wins. For example 2, 11 and 20 win, while 1, 12 and 16 lose.
                 result.WinState = (sum % 2 == 0)
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaileshifen
@@ -46,7 +45,7 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                 // wins, such as 9 against 14.
                 result.WinState = gameResult[0] < gameResult[7]
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaileshifen
@@ -44,7 +43,7 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                 // Index 0 against index 7: the first being larger wins, such as 14 against 9.
                 result.WinState = gameResult[0] > gameResult[7]
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

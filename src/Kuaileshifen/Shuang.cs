@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaileshifen
@@ -47,7 +46,7 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                 // An even ball wins. For example 8, 16 and 20 win, while 5 and 19 lose.
                 result.WinState = (gameResultIndex % 2 == 0)
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

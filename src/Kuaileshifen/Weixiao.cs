@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaileshifen
@@ -48,7 +47,7 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                 // 4 and wins, and 15 gives 5 and loses.
                 result.WinState = (gameResultIndex % 10 <= 4)
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -72,7 +69,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 int normalNumberCount = gameResult.GroupBy(t => t).Count();
                 // The upper bound of 17 is also the largest sum reachable without a triple
                 // (6+6+5).
-                result.WinState = normalNumberCount > 1 && gameNumberCount >= 11 && gameNumberCount <= 17 ? WinState.Wining : WinState.NotWin;
+                result.WinState = normalNumberCount > 1 && gameNumberCount >= 11 && gameNumberCount <= 17 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

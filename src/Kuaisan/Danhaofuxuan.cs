@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -79,7 +76,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 // A non-numeric bet makes Convert.ToInt32 throw, and the catch reports it as
                 // FailServer.
                 IEnumerable<int> numberCount = gameResult.Where(t => t == Convert.ToInt32(betContent));
-                result.WinState = numberCount.Count() == 1 ? WinState.Wining : WinState.NotWin;
+                result.WinState = numberCount.Count() == 1 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);                
             }
             catch (Exception ex)

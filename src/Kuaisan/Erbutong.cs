@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -86,7 +83,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 // Intersect yields distinct values, so repeated dice count once. For example, bet
                 // 1,2 against 1,1,2 gives 2 and wins, and against 1,3,4 gives 1 and loses.
                 int sameNumberCount = gameResult.Intersect(numberArr).Count();//相同号码的个数
-                result.WinState = sameNumberCount == 2 ? WinState.Wining : WinState.NotWin;
+                result.WinState = sameNumberCount == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -85,7 +82,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                     goto End;
                 }
                 //按从小到大排序
-                result.WinState = numberArr.OrderBy(x => { return x; }).SequenceEqual(gameResult.OrderBy(x => { return x; })) ? WinState.Wining : WinState.NotWin;
+                result.WinState = numberArr.OrderBy(x => { return x; }).SequenceEqual(gameResult.OrderBy(x => { return x; })) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);                
             }
             catch (Exception ex)

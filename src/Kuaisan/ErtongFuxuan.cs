@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -84,7 +81,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 // Counting must give exactly 2. For example, bet 1,1 against 1,1,3 gives 2 and
                 // wins, but against 1,1,1 it gives 3 and loses.
                 int sameNumberCount = gameResult.Where(t => t == numberArr[0]).Count();//相同号码的个数
-                result.WinState = sameNumberCount == 2 ? WinState.Wining : WinState.NotWin;
+                result.WinState = sameNumberCount == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

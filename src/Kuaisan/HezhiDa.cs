@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -70,7 +67,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 int number = gameResult.Sum();//三个开奖号码的和
                 // Triples are not excluded here. For example, 6,6,6 sums to 18 and wins, and 3,4,5
                 // sums to 12 and wins.
-                result.WinState = (number >= 11 && number <= 18) ? WinState.Wining : WinState.NotWin;
+                result.WinState = (number >= 11 && number <= 18) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

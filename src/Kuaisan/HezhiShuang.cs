@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -70,7 +67,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 int number = gameResult.Sum();//三个开奖号码的和
                 // An even sum wins, with triples included. For example, 3,4,5 sums to 12 and wins,
                 // and 2,2,2 sums to 6 and also wins.
-                result.WinState = (number % 2 == 0) ? WinState.Wining : WinState.NotWin;
+                result.WinState = (number % 2 == 0) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -77,7 +74,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 int numberHz = Convert.ToInt32(betContent);//投注的和值号码
                 // Sums of 3 and 18 arise only from 1,1,1 and 6,6,6, which this check rejects, so
                 // those targets never win. For example, target 4 wins against 1,1,2.
-                result.WinState = (gameResult.Sum() == numberHz && gameResult.GroupBy(t => t).Count() > 1) ? WinState.Wining : WinState.NotWin;
+                result.WinState = (gameResult.Sum() == numberHz && gameResult.GroupBy(t => t).Count() > 1) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -70,7 +67,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 int number = gameResult.Sum();//三个开奖号码的和
                 // Triples are not excluded here. For example, 1,1,6 sums to 8 and wins, and 1,1,1
                 // sums to 3 and also wins.
-                result.WinState = (number >= 3 && number <= 10) ? WinState.Wining : WinState.NotWin;
+                result.WinState = (number >= 3 && number <= 10) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

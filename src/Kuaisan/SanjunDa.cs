@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -66,7 +63,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 int number = gameResult.Sum();//三个开奖号码的和
                 // The bound of 18 is reachable only by 6,6,6, which the distinct-face test
                 // rejects. For example, 4,5,5 sums to 14 and wins.
-                result.WinState = (number >= 11 && number <= 18 && gameResult.GroupBy(t => t).Count() > 1) ? WinState.Wining : WinState.NotWin;
+                result.WinState = (number >= 11 && number <= 18 && gameResult.GroupBy(t => t).Count() > 1) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

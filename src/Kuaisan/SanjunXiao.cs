@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -66,7 +63,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 int number = gameResult.Sum();//三个开奖号码的和
                 // A sum of 3 is reachable only by 1,1,1, which the distinct-face test rejects. For
                 // example, 2,2,4 sums to 8 and wins, while 2,2,2 sums to 6 and loses.
-                result.WinState = (number >= 3 && number <= 10 && gameResult.GroupBy(t => t).Count() > 1) ? WinState.Wining : WinState.NotWin;
+                result.WinState = (number >= 3 && number <= 10 && gameResult.GroupBy(t => t).Count() > 1) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

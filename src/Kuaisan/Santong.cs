@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -88,7 +85,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                     // example, bet 1,1,1 wins against 1,1,1 and loses against 2,2,2.
                     flag = gameResult[0] == numberArr[0];
                 }
-                result.WinState = flag ? WinState.Wining : WinState.NotWin;
+                result.WinState = flag ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

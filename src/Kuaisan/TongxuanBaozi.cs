@@ -1,12 +1,9 @@
-using Lottery.Lib.Builder;
 using Lottery.Award.Checker;
 using Lottery.Lib;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Lib.Enum.Names;
-using Lottery.Lib.IOC;
 
 namespace Lottery.Award.Calculation.Kuaisan
 {
@@ -65,7 +62,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 }
                 // A single distinct value means all three dice match. For example, 6,6,6 wins,
                 // while 6,6,5 loses.
-                result.WinState = gameResult.GroupBy(s => { return s; }).Count() == 1 ? WinState.Wining : WinState.NotWin;
+                result.WinState = gameResult.GroupBy(s => { return s; }).Count() == 1 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

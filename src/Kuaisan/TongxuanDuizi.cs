@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Models;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaisan
@@ -42,7 +40,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 // Counting distinct values finds exactly one pair: 1,1,2 gives two groups and
                 // wins, while 1,1,1 gives one group and 1,2,3 gives three. The count of 2 relies
                 // on the draw having three dice.
-                result.WinState = gameResult.GroupBy(s => s).Count() == 2 ? WinState.Win : WinState.NotWin;
+                result.WinState = gameResult.GroupBy(s => s).Count() == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

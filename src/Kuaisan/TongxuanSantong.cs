@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Models;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaisan
@@ -40,7 +38,7 @@ namespace Lottery.Award.Calculation.Kuaisan
 
                 // A single group means all three dice match, such as 4,4,4, and any of the six
                 // triples wins. Two groups, as in 4,4,2, do not win.
-                result.WinState = gameResult.GroupBy(s => s).Count() == 1 ? WinState.Win : WinState.NotWin;
+                result.WinState = gameResult.GroupBy(s => s).Count() == 1 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Models;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaisan
@@ -44,7 +42,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 result.WinState =
                     (gameResultCount == 3 && orderList.Last() - orderList.First() == 2)
                         ? WinState.Win
-                        : WinState.NotWin;
+                        : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

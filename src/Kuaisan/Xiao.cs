@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Checker;
-using Lottery.Award.Model;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Models;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Kuaisan
@@ -52,7 +50,7 @@ namespace Lottery.Award.Calculation.Kuaisan
                 var gameResultCount = gameResult.GroupBy(t => t).Count();
                 result.WinState = (gameResultCount > 1 && gameResultSum >= 4 && gameResultSum <= 10)
                     ? WinState.Win
-                    : WinState.NotWin;
+                    : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -1,13 +1,11 @@
 using Lottery.Award.Checker;
 using Lottery.Award.Calculation.LotteryInterface;
-using Lottery.Award.Checker.LHCCheckers;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Award.Checker.LHC;
 
 namespace Lottery.Award.Calculation.Liuhecai
 {

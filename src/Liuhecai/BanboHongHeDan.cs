@@ -6,7 +6,6 @@ using System;
 using Lottery.Core.Lotteries;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Award.Checker.LHC;
 
 namespace Lottery.Award.Calculation.Liuhecai
 {

@@ -6,7 +6,6 @@ using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lottery.Award.Checker.LHC;
 
 namespace Lottery.Award.Calculation.Liuhecai
 {

@@ -16,7 +16,7 @@ namespace Lottery.Award.Calculation.Liuhecai {
 		override public String Name { get { return "半波：蓝小单"; } }
 		override public String Tip { get { return "以特码的波色、单双及大小为一个投注组合，当期特码开出符合投注组合，即视为中奖"; } }
 		override public String Example { get { return "以特码的波色、单双及大小为一个投注组合，当期特码开出符合投注组合，即视为中奖"; } }
-		override public Lib.Response.Result Execute(List<Int32> gameResult, String betContent = null, String position = null) {
+		override public Result Execute(List<Int32> gameResult, String betContent = null, String position = null) {
 			var result = new Result();
 			try {
 				var result2 = Checker.CheckGameResult(gameResult);

@@ -5,6 +5,7 @@ namespace Lottery.Award.Calculation.Liuhecai
     using System.Linq;
     using Lottery.Award.Checker;
     using Lottery.Lib.Response;
+    using Result = Lottery.Award.Result;
 
     /// <summary>
     /// Settles the green-with-even-digit-sum half-wave bet against the special number only; a draw

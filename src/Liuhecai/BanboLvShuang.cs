@@ -5,6 +5,7 @@ namespace Lottery.Award.Calculation.Liuhecai
     using System.Linq;
     using Lottery.Award.Checker;
     using Lottery.Lib.Response;
+    using Result = Lottery.Award.Result;
 
     /// <summary>
     /// Settles the green-even half-wave bet on the special number; 49 settles as a tie.

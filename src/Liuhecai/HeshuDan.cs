@@ -4,6 +4,7 @@ namespace Lottery.Award.Calculation.Liuhecai
     using System.Collections.Generic;
     using Lottery.Award.Checker;
     using Lottery.Lib.Response;
+    using Result = Lottery.Award.Result;
 
     internal sealed class HeshuDan : WinFunctionLHCBase
     {

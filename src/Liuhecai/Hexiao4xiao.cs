@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Lottery.Award.Interface;
 using Lottery.Lib.Response;
-using Lottery.Lib.Utils;
-using Lottery.Award.Constants.Liuhecai;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -123,7 +120,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 }
 
                 // The tie on 49 is recorded as NoWin, since ties count as losses.
-                result.WinState = isWin ? WinState.Win : WinState.NoWin;
+                result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Lottery.Award.Interface;
 using Lottery.Lib.Response;
-using Lottery.Lib.Utils;
-using Lottery.Award.Constants.Liuhecai;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -120,7 +117,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 }
 
                 // A 49 draw, which counts as a tie, is recorded as NoWin.
-                result.WinState = isWin ? WinState.Win : WinState.NoWin;
+                result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Checker;
-using Lottery.Award.Constants.Liuhecai;
-using Lottery.Award.Interface;
 using Lottery.Lib.Response;
-using Lottery.Lib.Utils;
 
 namespace Lottery.Award.Calculation.Liuhecai
 {
@@ -121,7 +118,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 }
 
                 // The tie on 49 is recorded as NoWin.
-                result.WinState = isWin ? WinState.Win : WinState.NoWin;
+                result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Checker;
-using Lottery.Award.Constants.Liuhecai;
-using Lottery.Award.Interface;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -72,7 +70,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 // 49, is NoWin.
                 var numList = new[] { 1, 2, 7, 8, 12, 13, 18, 19, 23, 24, 29, 30, 34, 35, 40, 45, 46 };
 
-                result.WinState = numList.Any(s => s == gameResult[posNum]) ? WinState.Win : WinState.NoWin;
+                result.WinState = numList.Any(s => s == gameResult[posNum]) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

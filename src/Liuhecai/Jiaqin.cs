@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lottery.Award.Checker;
-using Lottery.Award.Constants.Liuhecai;
-using Lottery.Award.Interface;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -87,7 +85,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                     }
                 }
 
-                result.WinState = isWin ? WinState.Win : WinState.NoWin;
+                result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Checker;
-using Lottery.Award.Constants.Liuhecai;
-using Lottery.Award.Interface;
 using Lottery.Lib.Response;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -72,7 +70,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 // NoWin.
                 var numList = new[] { 3, 4, 9, 10, 14, 15, 20, 25, 26, 31, 36, 37, 41, 42, 47, 48 };
 
-                result.WinState = numList.Any(s => s == gameResult[posNum]) ? WinState.Win : WinState.NoWin;
+                result.WinState = numList.Any(s => s == gameResult[posNum]) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Lottery.Award.Interface;
 using Lottery.Lib.Response;
-using Lottery.Lib.Utils;
-using Lottery.Award.Constants.Liuhecai;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -95,7 +92,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 // leaves 4 and wins, while bet 3,49 leaves 5 and loses.
                 var count = gameResult.Take(6).Except(betContentList).Count();
 
-                result.WinState = count == 4 ? WinState.Win : WinState.NoWin;
+                result.WinState = count == 4 ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -95,7 +95,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // For example, draw 1..6 plus 7 and bet "3,7": normal is 5 and special is 0, so it
                 // wins. A bet of "3,4" leaves normal at 4, so it loses.
-                result.WinState = (normalCount == 5 & specialCount == 0) ? WinState.Win : WinState.Lost;
+                result.WinState = (normalCount == 5 & specialCount == 0) ? WinState.Win : WinState.Lose;
                 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

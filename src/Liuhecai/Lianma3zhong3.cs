@@ -90,7 +90,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // With six regular numbers, three left means all three were picked. For example,
                 // draw 1..6 and bet 2,4,6 leaves 1,3,5.
-                result.WinState = (normalCount == 3) ? WinState.Win : WinState.Lost;
+                result.WinState = (normalCount == 3) ? WinState.Win : WinState.Lose;
                 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

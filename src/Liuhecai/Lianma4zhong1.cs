@@ -84,7 +84,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Five of six surviving means exactly one of the four picks was a regular number.
                 // Two or more hits leave four or fewer, which loses.
-                result.WinState = (normalCount == 5) ? WinState.Win : WinState.Lost;
+                result.WinState = (normalCount == 5) ? WinState.Win : WinState.Lose;
                 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

@@ -95,7 +95,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // All two chosen digits surviving means none was drawn. For example, tails {1,3,5}
                 // with bet 2,4 wins.
-                result.WinState = (bs.Except(tails).Count() == 2) ? WinState.Win : WinState.Lost;
+                result.WinState = (bs.Except(tails).Count() == 2) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

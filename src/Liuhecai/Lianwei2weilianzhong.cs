@@ -94,7 +94,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Nothing left after Except means every chosen digit was drawn. For example, tails
                 // {0,1,9} with bet 0,1 wins.
-                result.WinState = (bs.Except(tails).Count() == 0) ? WinState.Win : WinState.Lost;
+                result.WinState = (bs.Except(tails).Count() == 0) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

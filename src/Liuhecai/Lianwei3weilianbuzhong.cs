@@ -94,7 +94,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // All three surviving means no chosen digit was drawn. For example, tails {0,1}
                 // with bet 2,3,4 wins.
-                result.WinState = (bs.Except(tails).Count() == 3) ? WinState.Win : WinState.Lost;
+                result.WinState = (bs.Except(tails).Count() == 3) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

@@ -94,7 +94,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // All four surviving means no chosen digit was drawn. For example, tails {5,6,7}
                 // with bet 0,1,2,3 wins.
-                result.WinState = (bs.Except(tails).Count() == 4) ? WinState.Win : WinState.Lost;
+                result.WinState = (bs.Except(tails).Count() == 4) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

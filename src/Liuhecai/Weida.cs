@@ -1,10 +1,8 @@
-using MSLibrary.Extention;
 using System;
 using System.Collections.Generic;
 
 using Lottery.Award.Calculation.LotteryInterface;
 using Lottery.Award.Checker;
-using Lottery.Award.Checker.BetContentChecker;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
 using Lottery.Lib.Response;

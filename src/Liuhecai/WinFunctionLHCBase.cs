@@ -16,7 +16,7 @@ namespace Lottery.Award.Calculation.Liuhecai
         {
             get
             {
-                return new Liuhecai();
+                return new Lottery.Core.Lotteries.Types.Liuhecai();
             }
         }
 

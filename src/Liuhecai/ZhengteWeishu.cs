@@ -3,7 +3,6 @@ using System.Linq;
 
 using Lottery.Award.Calculation.LotteryInterface;
 using Lottery.Award.Checker;
-using Lottery.Award.Checker.BetContentChecker;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
 using Lottery.Lib.Response;

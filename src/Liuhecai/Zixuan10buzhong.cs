@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -93,7 +91,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Win only when no drawn number appears among the picks, which leaves all 7 after
                 // Except.
-                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

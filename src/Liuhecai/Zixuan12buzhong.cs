@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -92,7 +90,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Win only if none of the seven drawn numbers is among the twelve picks, so all 7
                 // survive Except.
-                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -97,7 +95,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 // Except keeps the drawn numbers that are not picked. All seven survive only when
                 // no pick was drawn. With the draw 19,24,17,34,40,39,49 and picks 1,2,3,4,5, the
                 // count is 7 and the bet wins.
-                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -94,7 +92,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Win only if all seven drawn numbers remain after removing the picks. Even a
                 // single picked number being drawn drops the count to 6 or fewer, which is a loss.
-                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

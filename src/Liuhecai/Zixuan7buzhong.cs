@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -94,7 +92,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Seven survivors means no drawn number, regular or special, is among the picks.
                 // For example, picks 1-7 against the draw 19,24,17,34,40,39,49 win.
-                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Except(betNumbers).Count() == 7) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 
 namespace Lottery.Award.Calculation.Liuhecai
 {

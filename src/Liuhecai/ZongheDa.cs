@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -74,7 +72,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 // Big means a sum of 175 or more. It is the exact complement of ZongheXiao, so
                 // every draw settles one of the two as a win. For example, 2+8+17+28+39+46+25 =
                 // 165, which loses here.
-                result.WinState = (gameResult.Sum() >= 175) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Sum() >= 175) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -71,7 +69,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Odd sums win. For example, 165 % 2 = 1 wins, while 108 loses. Drawn numbers are
                 // not negative here, so "!= 0" catches every odd sum.
-                result.WinState = (gameResult.Sum() % 2 != 0) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Sum() % 2 != 0) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -72,7 +70,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Even sums win. For example, 162 wins, while 165 loses. Every draw settles
                 // exactly one of ZongheDan and ZongheShuang as a win.
-                result.WinState = (gameResult.Sum() % 2 == 0) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Sum() % 2 == 0) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

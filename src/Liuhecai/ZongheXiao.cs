@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Lottery.Lib.Core;
 using Lottery.Lib.Response;
-using Lottery.Lib.Validaton;
 using Lottery.Award.Checker;
 
 namespace Lottery.Award.Calculation.Liuhecai
@@ -71,7 +69,7 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 // Small means a sum of 174 or less, which complements the ">= 175" rule in
                 // ZongheDa. For example, 2+8+17+28+39+46+25 = 165, so this bet wins.
-                result.WinState = (gameResult.Sum() <= 174) ? WinState.Win : WinState.Lost;
+                result.WinState = (gameResult.Sum() <= 174) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

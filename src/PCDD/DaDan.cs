@@ -1,9 +1,7 @@
 using Lottery.Award.Calculation.LotteryInterface;
 using Lottery.Award.Checker;
-using Lottery.Award.Game.Result;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Bet;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
@@ -80,7 +78,7 @@ namespace Lottery.Award.Calculation.PCDD
                 }//if
 
                 result.WinState = gameResult.Sum() % 2 == 1 && gameResult.Sum() >= 15 ?
-                    WinState.Win : WinState.NoWin;
+                    WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

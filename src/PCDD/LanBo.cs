@@ -1,9 +1,7 @@
 using Lottery.Award.Calculation.LotteryInterface;
 using Lottery.Award.Checker;
-using Lottery.Award.Game.Result;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Bet;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
@@ -80,7 +78,7 @@ namespace Lottery.Award.Calculation.PCDD
                 }//if
 
                 result.WinState = new int[] { 2, 5, 8, 11, 17, 20, 23, 26 }.Any(s => s == gameResult.Sum()) ?
-                    WinState.Win : WinState.NoWin;
+                    WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

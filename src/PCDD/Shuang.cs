@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Calculation.Liuhecai;
-using Lottery.Award.Checker.LHC;
 namespace Lottery.Award.Calculation.PCDD
 {
     /// <summary>

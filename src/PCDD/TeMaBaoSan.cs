@@ -1,6 +1,5 @@
 using Lottery.Award.Checker;
 using Lottery.Award.Calculation.LotteryInterface;
-using Lottery.Award.Checker.LHCCheckers;
 using Lottery.Core.Lotteries.Types;
 using Lottery.Lib.Response;
 using System;

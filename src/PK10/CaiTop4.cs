@@ -1,4 +1,3 @@
-using Lottery.Award.Checker.Pk10;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,8 @@
 using Lottery.Award.Calculation.GroupInterface;
 using Lottery.Award.Calculation.LotteryInterface;
 using Lottery.Award.Checker;
-using Lottery.Award.Game.Result;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Bet;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
@@ -107,7 +105,7 @@ namespace Lottery.Award.Calculation.PK10
                 }//if
 
                 result.WinState = gameResult.Take(2).ToList().Except(betCode).Count() == 0 ?
-                    WinState.Win : WinState.NoWin;
+                    WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

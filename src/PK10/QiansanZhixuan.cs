@@ -1,10 +1,8 @@
 using Lottery.Award.Calculation.GroupInterface;
 using Lottery.Award.Calculation.LotteryInterface;
 using Lottery.Award.Checker;
-using Lottery.Award.Game.Result;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Bet;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
@@ -109,7 +107,7 @@ namespace Lottery.Award.Calculation.PK10
                 result.WinState = gameResult[0] == betCode[0] &&
                     gameResult[1] == betCode[1] &&
                     gameResult[2] == betCode[2] ?
-                    WinState.Win : WinState.NoWin;
+                    WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

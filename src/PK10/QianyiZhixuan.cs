@@ -1,10 +1,8 @@
 using Lottery.Award.Calculation.GroupInterface;
 using Lottery.Award.Calculation.LotteryInterface;
 using Lottery.Award.Checker;
-using Lottery.Award.Game.Result;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Bet;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
@@ -98,7 +96,7 @@ namespace Lottery.Award.Calculation.PK10
                 }//if
 
                 int betCode = Convert.ToInt32(betContent);
-                result.WinState = gameResult[0] == betCode ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult[0] == betCode ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

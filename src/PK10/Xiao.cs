@@ -1,9 +1,7 @@
 using Lottery.Award.Calculation.LotteryInterface;
 using Lottery.Award.Checker;
-using Lottery.Award.Game.Result;
 using Lottery.Core.Lotteries;
 using Lottery.Core.Lotteries.Types;
-using Lottery.Lib.Bet;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
@@ -86,7 +84,7 @@ namespace Lottery.Award.Calculation.PK10
                 }//if
 
                 int pos = Convert.ToInt32(position);
-                result.WinState = gameResult[pos] <= 5 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult[pos] <= 5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -1,6 +1,5 @@
 using Lottery.Award.Checker;
 using Lottery.Lib.Response;
-using Lottery.Lib.Utility;
 using System;
 using System.Collections.Generic;
 
@@ -26,7 +25,7 @@ namespace Lottery.Award.Calculation.SanD
                 if (check.Code != Code.Success) { result.SetResult(check); goto Result; }
 
                 // Index 1 is the middle digit and index 2 the last one.
-                result.WinState = gameResult[1] % 2 == 0 && gameResult[2] % 2 == 0 ? WinState.Award : WinState.NotAward;
+                result.WinState = gameResult[1] % 2 == 0 && gameResult[2] % 2 == 0 ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -1,6 +1,5 @@
 using Lottery.Award.Checker;
 using Lottery.Lib.Response;
-using Lottery.Lib.Utility;
 using System;
 using System.Collections.Generic;
 
@@ -25,7 +24,7 @@ namespace Lottery.Award.Calculation.SanD
                 // gets returned.
                 if (check.Code != Code.Success) { result.SetResult(check); goto Result; }
 
-                result.WinState = gameResult[1] <= 4 && gameResult[2] % 2 == 0 ? WinState.Award : WinState.NotAward;
+                result.WinState = gameResult[1] <= 4 && gameResult[2] % 2 == 0 ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

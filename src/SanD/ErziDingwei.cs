@@ -1,6 +1,5 @@
 using Lottery.Award.Checker;
 using Lottery.Lib.Response;
-using Lottery.Lib.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,7 +62,7 @@ namespace Lottery.Award.Calculation.SanD
                 // Positions are used directly as list indices, so positions "0,1" with bet "1,2"
                 // win on a draw of 1,2,7. An index outside the draw throws and is reported as
                 // FailServer.
-                result.WinState = gameResult[positions[0]] == numbers[0] && gameResult[positions[1]] == numbers[1] ? WinState.Award : WinState.NotAward;
+                result.WinState = gameResult[positions[0]] == numbers[0] && gameResult[positions[1]] == numbers[1] ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception exc)

@@ -61,7 +61,7 @@ namespace Lottery.Award.Calculation.SanD
                     return result;
                 }
                 // Take(2) is the hundreds and tens digits. For 135: 1+3=4 is even and wins.
-                result.WinState = gameResult.Take(2).Sum() % 2 == 0 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Take(2).Sum() % 2 == 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -68,7 +68,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
                 // For 373: 3+7=10, last digit 0. A non-numeric betContent makes Convert throw,
                 // which ends in FailServer.
-                result.WinState = gameResult.Take(2).Sum() % 10 == Convert.ToInt32(betContent) ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Take(2).Sum() % 10 == Convert.ToInt32(betContent) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

@@ -61,7 +61,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
                 // For 425: 4+2=6, which is big. 9+6=15 gives 5, also big, because only the last
                 // digit counts.
-                result.WinState = gameResult.Take(2).Sum() % 10 >= 5 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Take(2).Sum() % 10 >= 5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

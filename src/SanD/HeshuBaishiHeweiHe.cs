@@ -67,7 +67,7 @@ namespace Lottery.Award.Calculation.SanD
                 // The outcome is inverted from the prime rule: a prime test that fails means a
                 // win. temp != 0 guards the Range count. For 4 the divisor 2 makes it composite,
                 // which wins.
-                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.NoWin : WinState.Win;
+                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.Lose : WinState.Win;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

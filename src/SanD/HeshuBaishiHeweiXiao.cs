@@ -60,7 +60,7 @@ namespace Lottery.Award.Calculation.SanD
                     return result;
                 }
                 // For 025: 0+2=2, small. For 9+5=14 the last digit is 4, also small.
-                result.WinState = gameResult.Take(2).Sum() % 10 <= 4 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Take(2).Sum() % 10 <= 4 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

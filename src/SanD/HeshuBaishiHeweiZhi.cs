@@ -66,7 +66,7 @@ namespace Lottery.Award.Calculation.SanD
                 var temp = gameResult.Take(2).Sum() % 10;
                 // The check on 0 must precede Range, whose count would be -1. For 1..3 the range
                 // is empty, so they are prime. For 3 this gives a win.
-                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.Win : WinState.NoWin;
+                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

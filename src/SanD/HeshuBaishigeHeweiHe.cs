@@ -72,7 +72,7 @@ namespace Lottery.Award.Calculation.SanD
                 // temp != 0 must come first: for 0 the Range count would be -1 and throw. For 1, 2
                 // and 3 the range is empty, so they count as prime. For 9 it tests 2 and 3 and
                 // finds a divisor, so 9 wins here.
-                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.NoWin : WinState.Win;
+                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.Lose : WinState.Win;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

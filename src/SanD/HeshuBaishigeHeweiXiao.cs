@@ -62,7 +62,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
                 // For 491: 4+9+1=14, and 14 % 10 = 4, which is small and wins. A last digit of 5
                 // loses.
-                result.WinState = gameResult.Sum() % 10 <= 4 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Sum() % 10 <= 4 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -67,7 +67,7 @@ namespace Lottery.Award.Calculation.SanD
                 var temp = gameResult.Sum() % 10;
                 // Short-circuit on 0 stops Range from getting a count of -1. The range covers
                 // 2..floor(sqrt(temp)), so 4 fails on 2 and 9 fails on 3.
-                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.Win : WinState.NoWin;
+                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -62,7 +62,7 @@ namespace Lottery.Award.Calculation.SanD
                     return result;
                 }
                 // Boundary: 13 wins and 14 loses. For 976 the sum is 22, so this rule loses.
-                result.WinState = gameResult.Sum() <= 13 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Sum() <= 13 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -74,7 +74,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
 
                 // Skip(1).Take(2) is the tens and ones digits. For 001: 0+1=1 matches a bet of 1.
-                result.WinState = gameResult.Skip(1).Take(2).Sum() == Convert.ToInt32(betContent) ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Skip(1).Take(2).Sum() == Convert.ToInt32(betContent) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

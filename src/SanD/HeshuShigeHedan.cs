@@ -62,7 +62,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
 
                 // Skip(1).Take(2) is the tens and ones digits. For 134: 3+4=7 is odd and wins.
-                result.WinState = gameResult.Skip(1).Take(2).Sum() % 2 != 0 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Skip(1).Take(2).Sum() % 2 != 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

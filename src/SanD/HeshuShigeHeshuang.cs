@@ -61,7 +61,7 @@ namespace Lottery.Award.Calculation.SanD
                     return result;
                 }
                 // Skip(1).Take(2) is the tens and ones digits. For 135: 3+5=8 is even and wins.
-                result.WinState = gameResult.Skip(1).Take(2).Sum() % 2 == 0 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Skip(1).Take(2).Sum() % 2 == 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

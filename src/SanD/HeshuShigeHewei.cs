@@ -67,7 +67,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
                 // For 373: 7+3=10, last digit 0. A non-numeric betContent throws in Convert and is
                 // reported as FailServer.
-                result.WinState = gameResult.Skip(1).Take(2).Sum() % 10 == Convert.ToInt32(betContent) ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Skip(1).Take(2).Sum() % 10 == Convert.ToInt32(betContent) ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);
             }

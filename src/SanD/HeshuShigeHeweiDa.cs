@@ -60,7 +60,7 @@ namespace Lottery.Award.Calculation.SanD
                     return result;
                 }
                 // For 425: 2+5=7, which is big. 9+9=18 gives 8, also big.
-                result.WinState = gameResult.Skip(1).Take(2).Sum() % 10 >= 5 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Skip(1).Take(2).Sum() % 10 >= 5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

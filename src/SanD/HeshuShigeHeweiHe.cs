@@ -66,7 +66,7 @@ namespace Lottery.Award.Calculation.SanD
                 var temp = gameResult.Skip(1).Take(2).Sum() % 10;
                 // Inverted prime test, so prime digits lose. For 2 the range is empty, so it
                 // counts as prime and loses. 0 short-circuits before Range and wins.
-                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.NoWin : WinState.Win;
+                result.WinState = (temp != 0 && Enumerable.Range(2, (int)Math.Sqrt(temp) - 1).All(i => temp % i != 0)) ? WinState.Lose : WinState.Win;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -60,7 +60,7 @@ namespace Lottery.Award.Calculation.SanD
                     return result;
                 }
                 // For 121: 2+1=3, small. 5+9=14 gives 4, also small.
-                result.WinState = gameResult.Skip(1).Take(2).Sum() % 10 <= 4 ? WinState.Win : WinState.NoWin;
+                result.WinState = gameResult.Skip(1).Take(2).Sum() % 10 <= 4 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -39,8 +39,8 @@ namespace Lottery.Award.Calculation.SanD
                 // its square root divides it; 1 has an empty range and so counts as prime, 0 does
                 // not.
                 result.WinState = total != 0 && Enumerable.Range(2, (int)Math.Sqrt(total) - 1).All(i => total % i != 0)
-                    ? Lottery.Lib.WinState.Yes
-                    : Lottery.Lib.WinState.No;
+                    ? WinState.Win
+                    : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

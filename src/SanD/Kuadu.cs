@@ -33,7 +33,7 @@ namespace Lottery.Award.Calculation.SanD
 
                 // The spread is the largest drawn digit minus the smallest, so it always lies
                 // between 0 and 9; if all three digits are equal, the spread is 0.
-                result.WinState = gameResult.Max() - gameResult.Min() == Convert.ToInt32(betContent) ? Lottery.Lib.WinState.Yes : Lottery.Lib.WinState.No;
+                result.WinState = gameResult.Max() - gameResult.Min() == Convert.ToInt32(betContent) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

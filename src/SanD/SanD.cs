@@ -1,4 +1,3 @@
-using Lottery.Award.Calculation.Response;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;
@@ -47,7 +46,7 @@ namespace Lottery.Award.Calculation.SanD
                 int pos = Convert.ToInt32(position);
                 // Big means 5 to 9 and small means 0 to 4. With digits 0 to 9 this splits them
                 // into two halves of five.
-                result.WinState = gameResult[pos] >= 5 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[pos] >= 5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)
@@ -98,7 +97,7 @@ namespace Lottery.Award.Calculation.SanD
                 int pos = Convert.ToInt32(position);
                 // This tests for an odd digit using != 0. Zero counts as even, so 130 read at
                 // index 2 gives 0 and loses.
-                result.WinState = gameResult[pos] % 2 != 0 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[pos] % 2 != 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)
@@ -136,7 +135,7 @@ namespace Lottery.Award.Calculation.SanD
 
                 // The last two of the three digits are indexes 1 and 2. Both must be 5 or more;
                 // for example 0,7,9 wins and 9,7,4 loses.
-                result.WinState = gameResult[1] >= 5 && gameResult[2] >= 5 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] >= 5 && gameResult[2] >= 5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)
@@ -172,7 +171,7 @@ namespace Lottery.Award.Calculation.SanD
 
                 // Index 1 must be big (5 or more) and index 2 must be odd. For example 3,6,1 wins
                 // and 3,6,2 loses.
-                result.WinState = gameResult[1] >= 5 && gameResult[2] % 2 != 0 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] >= 5 && gameResult[2] % 2 != 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }
@@ -208,7 +207,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
 
                 // Index 1 must be odd and index 2 must be big. For example, 7,3,8 wins.
-                result.WinState = gameResult[1] % 2 != 0 && gameResult[2] >= 5 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] % 2 != 0 && gameResult[2] >= 5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }
@@ -244,7 +243,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
 
                 // Both indexes 1 and 2 must be odd; index 0 is ignored.
-                result.WinState = gameResult[1] % 2 != 0 && gameResult[2] % 2 != 0 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] % 2 != 0 && gameResult[2] % 2 != 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }
@@ -280,7 +279,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
 
                 // Index 1 must be odd and index 2 even. Zero counts as even, so 5,1,0 wins.
-                result.WinState = gameResult[1] % 2 != 0 && gameResult[2] % 2 == 0 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] % 2 != 0 && gameResult[2] % 2 == 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }
@@ -317,7 +316,7 @@ namespace Lottery.Award.Calculation.SanD
 
                 // Small here is 4 or less, which is the complement of the >= 5 big test. Index 1
                 // must be odd.
-                result.WinState = gameResult[1] % 2 != 0 && gameResult[2] <= 4 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] % 2 != 0 && gameResult[2] <= 4 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }
@@ -353,7 +352,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
 
                 // Index 1 must be 5 or more and index 2 must be even, zero included.
-                result.WinState = gameResult[1] >= 5 && gameResult[2] % 2 == 0 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] >= 5 && gameResult[2] % 2 == 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }
@@ -390,7 +389,7 @@ namespace Lottery.Award.Calculation.SanD
 
                 // Index 1 must be big (5 or more) and index 2 must be small (4 or less). For
                 // example 0,5,4 wins.
-                result.WinState = gameResult[1] >= 5 && gameResult[2] <= 4 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] >= 5 && gameResult[2] <= 4 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }
@@ -427,7 +426,7 @@ namespace Lottery.Award.Calculation.SanD
 
                 // Index 1 must be even, zero included, and index 2 must be 5 or more. For example
                 // 1,0,9 wins.
-                result.WinState = gameResult[1] % 2 == 0 && gameResult[2] >= 5 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] % 2 == 0 && gameResult[2] >= 5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }
@@ -463,7 +462,7 @@ namespace Lottery.Award.Calculation.SanD
                 }
 
                 // Index 1 must be even and index 2 odd. For example 9,2,3 wins.
-                result.WinState = gameResult[1] % 2 == 0 && gameResult[2] % 2 != 0 ? WinState.Success : WinState.Lose;
+                result.WinState = gameResult[1] % 2 == 0 && gameResult[2] % 2 != 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
 
             }

@@ -43,8 +43,8 @@ namespace Lottery.Award.Calculation.SanD
                 result.WinState = gameResult[positions[0]] == number[0] &&
                                   gameResult[positions[1]] == number[1] &&
                                   gameResult[positions[2]] == number[2]
-                    ? Lottery.Lib.WinState.Yes
-                    : Lottery.Lib.WinState.No;
+                    ? WinState.Win
+                    : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -43,8 +43,8 @@ namespace Lottery.Award.Calculation.SanD
                 // A triple such as 111 has only one sorted form, so it wins only on the exact same
                 // draw.
                 result.WinState = sourceData.SequenceEqual(targetData)
-                    ? Lottery.Lib.WinState.Yes
-                    : Lottery.Lib.WinState.No;
+                    ? WinState.Win
+                    : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

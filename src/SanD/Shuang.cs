@@ -32,7 +32,7 @@ namespace Lottery.Award.Calculation.SanD
                 var index = Convert.ToInt32(position);
                 // A digit at the chosen zero-based position counts as even when it is 0, 2, 4, 6
                 // or 8; 0 counts as even.
-                result.WinState = gameResult[index] % 2 == 0 ? Lottery.Lib.WinState.Yes : Lottery.Lib.WinState.No;
+                result.WinState = gameResult[index] % 2 == 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

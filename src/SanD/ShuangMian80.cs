@@ -37,7 +37,7 @@ namespace Lottery.Award.Calculation.SanD
                     // Text that is not an integer throws here and becomes FailServer.
                     var betContentValue = int.Parse(betContent);
                     // The bet wins if the single chosen number appears anywhere in the draw.
-                    result.WinState = gameResult.Any(r => r == betContentValue) ? Lib.WinState.Yes : Lib.WinState.No;
+                    result.WinState = gameResult.Any(r => r == betContentValue) ? WinState.Win : WinState.Lose;
                     result.SetCode(Code.Success);
                 }
             }

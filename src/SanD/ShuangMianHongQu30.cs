@@ -37,7 +37,7 @@ namespace Lottery.Award.Calculation.SanD
                     // A bet that cannot be parsed throws and is reported as FailServer.
                     var betContentValue = int.Parse(betContent);
                     // The bet wins when the chosen number is among those first 7 numbers.
-                    result.WinState = input.Any(r => r == betContentValue) ? Lib.WinState.Yes : Lib.WinState.No;
+                    result.WinState = input.Any(r => r == betContentValue) ? WinState.Win : WinState.Lose;
                     result.SetCode(Code.Success);
                 }
             }

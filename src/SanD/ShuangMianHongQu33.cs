@@ -37,7 +37,7 @@ namespace Lottery.Award.Calculation.SanD
                     // Bet text that cannot be parsed throws and is reported as FailServer.
                     var betContentValue = int.Parse(betContent);
                     // The bet wins when the chosen number appears among those 6.
-                    result.WinState = input.Any(r => r == betContentValue) ? Lib.WinState.Yes : Lib.WinState.No;
+                    result.WinState = input.Any(r => r == betContentValue) ? WinState.Win : WinState.Lose;
                     result.SetCode(Code.Success);
                 }
             }

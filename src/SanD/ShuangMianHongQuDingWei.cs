@@ -45,7 +45,7 @@ namespace Lottery.Award.Calculation.SanD
 
                 var number = Convert.ToInt32(betContent);
                 // The bet wins when the digit at that position equals the chosen digit.
-                result.WinState = input[index] == number ? Lib.WinState.Yes : Lib.WinState.No;
+                result.WinState = input[index] == number ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

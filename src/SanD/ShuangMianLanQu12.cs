@@ -37,7 +37,7 @@ namespace Lottery.Award.Calculation.SanD
                     // A bet that cannot be parsed throws and is reported as FailServer.
                     var betContentValue = int.Parse(betContent);
                     // The bet wins when either of those numbers equals the bet.
-                    result.WinState = input.Contains(betContentValue) ? Lib.WinState.Yes : Lib.WinState.No;
+                    result.WinState = input.Contains(betContentValue) ? WinState.Win : WinState.Lose;
                     result.SetCode(Code.Success);
                 }
             }

@@ -38,7 +38,7 @@ namespace Lottery.Award.Calculation.SanD
                 {
                     var betContentValue = int.Parse(betContent);
                     // The bet wins only on an exact match with that one number.
-                    result.WinState = input == betContentValue ? Lib.WinState.Yes : Lib.WinState.No;
+                    result.WinState = input == betContentValue ? WinState.Win : WinState.Lose;
                     result.SetCode(Code.Success);
                 }
             }

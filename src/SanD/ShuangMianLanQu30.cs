@@ -37,7 +37,7 @@ namespace Lottery.Award.Calculation.SanD
                     // Input that cannot be parsed throws and is reported as FailServer.
                     var betContentValue = int.Parse(betContent);
                     // The bet wins only when the number matches exactly.
-                    result.WinState = input == betContentValue ? Lib.WinState.Yes : Lib.WinState.No;
+                    result.WinState = input == betContentValue ? WinState.Win : WinState.Lose;
                     result.SetCode(Code.Success);
                 }
             }

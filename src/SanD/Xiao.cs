@@ -34,7 +34,7 @@ namespace Lottery.Award.Calculation.SanD
                 var index = Convert.ToInt32(position);
                 // Digits 0 through 4 count as small and 5 through 9 as large, using only the digit
                 // at the chosen position.
-                result.WinState = gameResult[index] <= 4 ? Lottery.Lib.WinState.Yes : Lottery.Lib.WinState.No;
+                result.WinState = gameResult[index] <= 4 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

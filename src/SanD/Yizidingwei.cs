@@ -37,7 +37,7 @@ namespace Lottery.Award.Calculation.SanD
                 var number = Convert.ToInt32(betContent);
                 // The bet wins only when the digit at the chosen zero-based index equals the
                 // chosen digit.
-                result.WinState = gameResult[index] == number ? Lottery.Lib.WinState.Yes : Lottery.Lib.WinState.No;
+                result.WinState = gameResult[index] == number ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

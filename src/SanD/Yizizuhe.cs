@@ -34,7 +34,7 @@ namespace Lottery.Award.Calculation.SanD
                 var number = Convert.ToInt32(betContent);
                 // The bet wins if any of the drawn digits equals the chosen digit; a digit that
                 // appears several times still produces a single win.
-                result.WinState = gameResult.Any(t => t == number) ? Lottery.Lib.WinState.Yes : Lottery.Lib.WinState.No;
+                result.WinState = gameResult.Any(t => t == number) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,4 +1,3 @@
-using Lottery.Award.Checker.SanD;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Lottery.Award.Calculation.Result;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Lottery.Award.Calculation.GroupInterface;
-using Lottery.Award.Calculation.Result;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;

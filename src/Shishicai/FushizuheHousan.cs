@@ -89,7 +89,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 List<int> list = betContent.Split(',').ToList().ConvertAll(s => int.Parse(s));
                 // Straight, ordered match against draw indices 2, 3 and 4. Each digit must equal
                 // its own position. For example, "9,5,7" wins on 2,0,9,5,7.
-                result.WinState = list[0] == gameResult[2] && list[1] == gameResult[3] && list[2] == gameResult[4] ? WinState.SendReward : WinState.NoReward;
+                result.WinState = list[0] == gameResult[2] && list[1] == gameResult[3] && list[2] == gameResult[4] ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

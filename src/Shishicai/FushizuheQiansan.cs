@@ -88,7 +88,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 List<int> list = betContent.Split(',').ToList().ConvertAll(s => int.Parse(s));
                 // Ordered match against draw indices 0, 1 and 2. For example, "2,0,9" wins on
                 // 2,0,9,5,7, but "0,2,9" does not.
-                result.WinState = list[0] == gameResult[0] && list[1] == gameResult[1] && list[2] == gameResult[2] ? WinState.SendReward : WinState.NoReward;
+                result.WinState = list[0] == gameResult[0] && list[1] == gameResult[1] && list[2] == gameResult[2] ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

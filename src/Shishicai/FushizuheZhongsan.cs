@@ -88,7 +88,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 List<int> list = betContent.Split(',').ToList().ConvertAll(s => int.Parse(s));
                 // Ordered match against draw indices 1, 2 and 3. For example, "0,9,5" wins on
                 // 2,0,9,5,7.
-                result.WinState = list[0] == gameResult[1] && list[1] == gameResult[2] && list[2] == gameResult[3] ? WinState.SendReward : WinState.NoReward;
+                result.WinState = list[0] == gameResult[1] && list[1] == gameResult[2] && list[2] == gameResult[3] ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -77,7 +77,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // the range is 2..3 and 9%3==0, so it wins. For b=1 the range is empty, so All is
                 // true and it loses. Digits 1, 2, 3, 5 and 7 lose, and 0, 4, 6, 8 and 9 win, which
                 // matches the tip.
-                result.WinState = b != 0 && Enumerable.Range(2, (int)Math.Sqrt(b) - 1).All(i => b % i != 0) ? WinState.NoReward : WinState.SendReward;
+                result.WinState = b != 0 && Enumerable.Range(2, (int)Math.Sqrt(b) - 1).All(i => b % i != 0) ? WinState.Lose : WinState.Win;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

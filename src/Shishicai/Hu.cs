@@ -76,7 +76,7 @@ namespace Lottery.Award.Calculation.Shishicai
 
                 // Tiger wins only when the last digit is strictly greater than the first. A tie
                 // loses, as the tip states. For example, 1,3,5,7,4 wins because 1<4.
-                result.WinState = gameResult[0] < gameResult[4] ? WinState.SendReward : WinState.NoReward;
+                result.WinState = gameResult[0] < gameResult[4] ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -81,7 +81,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 List<int> list = gameResult.Skip(2).Take(3).ToList();
                 // The span is max minus min, so 8-6=2 here. A bet of "2" wins. A non-numeric bet
                 // throws in Convert and ends in FailServer.
-                result.WinState = list.Max() - list.Min() == Convert.ToInt32(betContent) ? WinState.SendReward : WinState.NoReward;
+                result.WinState = list.Max() - list.Min() == Convert.ToInt32(betContent) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

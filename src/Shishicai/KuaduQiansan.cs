@@ -82,7 +82,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 List<int> list = gameResult.Take(3).ToList();
                 // The span is 8-3=5, so only a bet of "5" wins. A non-numeric bet throws and
                 // becomes FailServer.
-                result.WinState = list.Max() - list.Min() == Convert.ToInt32(betContent) ? WinState.SendReward : WinState.NoReward;
+                result.WinState = list.Max() - list.Min() == Convert.ToInt32(betContent) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -82,7 +82,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 List<int> list = gameResult.Skip(1).Take(3).ToList();
                 // The span is 8-4=4, so only a bet of "4" wins. A non-numeric bet ends in
                 // FailServer.
-                result.WinState = list.Max() - list.Min() == Convert.ToInt32(betContent) ? WinState.SendReward : WinState.NoReward;
+                result.WinState = list.Max() - list.Min() == Convert.ToInt32(betContent) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

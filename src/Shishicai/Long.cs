@@ -76,7 +76,7 @@ namespace Lottery.Award.Calculation.Shishicai
 
                 // Dragon wins only when the first digit is strictly greater than the last. A tie
                 // loses. For example, 2,1,3,5,1 wins because 2>1.
-                result.WinState = gameResult[0] > gameResult[4] ? WinState.SendReward : WinState.NoReward;
+                result.WinState = gameResult[0] > gameResult[4] ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -75,7 +75,7 @@ namespace Lottery.Award.Calculation.Shishicai
 
                 // Wins only on a tie between the first and last digits. For example, 4,0,0,0,4
                 // wins, while any dragon or tiger result loses.
-                result.WinState = gameResult[0] == gameResult[4] ? WinState.SendReward : WinState.NoReward;
+                result.WinState = gameResult[0] == gameResult[4] ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

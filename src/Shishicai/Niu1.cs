@@ -55,7 +55,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 Dictionary<List<int>, int> numberTypesDic = GetNiuData(gameResult);
                 // An empty map is checked first, because Max on no values would throw. It settles
                 // as a loss. The bet wins only if the largest value equals 1.
-                result.WinState = numberTypesDic.Count > 0 && numberTypesDic.Values.Max() == Tail ? WinState.SendReward : WinState.NoReward;
+                result.WinState = numberTypesDic.Count > 0 && numberTypesDic.Values.Max() == Tail ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

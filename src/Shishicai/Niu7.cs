@@ -55,7 +55,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 Dictionary<List<int>, int> numberTypesDic = GetNiuData(gameResult);
                 // The empty-map guard keeps Max from throwing, and an empty map settles as a loss.
                 // The bet wins only if the largest value is 7.
-                result.WinState = numberTypesDic.Count > 0 && numberTypesDic.Values.Max() == Tail ? WinState.SendReward : WinState.NoReward;
+                result.WinState = numberTypesDic.Count > 0 && numberTypesDic.Values.Max() == Tail ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -1,5 +1,4 @@
 using Lottery.Award.Calculation.Algorithm;
-using Lottery.Award.Calculation.Shishicai.Checker;
 using System.Collections.Generic;
 using System.Linq;
 

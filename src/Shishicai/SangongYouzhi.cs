@@ -1,5 +1,4 @@
 using Lottery.Award.Calculation.Algorithm;
-using Lottery.Award.Calculation.Shishicai.Checker;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;

@@ -7,6 +7,7 @@ namespace Lottery.Award.Calculation.Shishicai
     using Lottery.Award.Calculation.GroupInterface;
     using Lottery.Lib;
     using Lottery.Lib.Response;
+    using Result = Lottery.Award.Result;
 
     /// <summary>
     /// 三字定位

@@ -6,6 +6,7 @@ namespace Lottery.Award.Calculation.Shishicai
 
     using Lottery.Award.Calculation.GroupInterface;
     using Lottery.Lib.Response;
+    using Result = Lottery.Award.Result;
 
     /// <summary>
     /// 三字和数：前三

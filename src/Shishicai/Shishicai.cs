@@ -68,7 +68,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var userGroup = userBet.Select(q => Convert.ToInt32(q)).ToList().Intersect(kaijiangList1).ToList();
                 // A count of 3 means every drawn digit is among the picks. The order of the drawn
                 // digits does not matter.
-                result.WinState = userGroup.Count == 3 ? WinState.Success : WinState.Lose;
+                result.WinState = userGroup.Count == 3 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)
@@ -139,7 +139,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 //校评
                 var userGroup = userBet.Select(q => Convert.ToInt32(q)).ToList().Intersect(kaijiangList1).ToList();
-                result.WinState = userGroup.Count == 3 ? WinState.Success : WinState.Lose;
+                result.WinState = userGroup.Count == 3 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)
@@ -209,7 +209,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 //校评
                 var userGroup = userBet.Select(q => Convert.ToInt32(q)).ToList().Intersect(kaijiangList1).ToList();
-                result.WinState = userGroup.Count == 2 ? WinState.Success : WinState.Lose;
+                result.WinState = userGroup.Count == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)
@@ -278,7 +278,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 //校评
                 var userGroup = userBet.Select(q => Convert.ToInt32(q)).ToList().Intersect(kaijiangList1).ToList();
-                result.WinState = userGroup.Count == 2 ? WinState.Success : WinState.Lose;
+                result.WinState = userGroup.Count == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)
@@ -347,7 +347,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 //校评
                 var userGroup = userBet.Select(q => Convert.ToInt32(q)).ToList().Intersect(kaijiangList1).ToList();
-                result.WinState = userGroup.Count == 2 ? WinState.Success : WinState.Lose;
+                result.WinState = userGroup.Count == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

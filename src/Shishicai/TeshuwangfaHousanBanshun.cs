@@ -80,7 +80,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var judge = (temporary[1] - temporary[0] == 1) || (temporary[2] - temporary[1] == 1);
                 // A span above 2 excludes full straights. For example, 1,2,5 has a span of 4 and
                 // one adjacent gap, so it wins, while 1,2,3 has a span of 2 and does not win.
-                result.WinState = @group == 3 && temporary.Last() - temporary.First() > 2 && judge ? WinState.Win : WinState.NotWin;
+                result.WinState = @group == 3 && temporary.Last() - temporary.First() > 2 && judge ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

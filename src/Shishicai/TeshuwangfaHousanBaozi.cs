@@ -63,7 +63,7 @@ namespace Lottery.Award.Calculation.Shishicai
 
                 // A triple wins only when exactly one distinct value remains. For example, 7,7,7
                 // gives a count of 1 and wins.
-                result.WinState = group == 1 ? WinState.Win : WinState.NotWin;
+                result.WinState = group == 1 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

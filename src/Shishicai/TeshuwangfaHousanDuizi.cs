@@ -63,7 +63,7 @@ namespace Lottery.Award.Calculation.Shishicai
 
                 // Exactly two distinct values means a pair and excludes a triple. For example,
                 // 1,1,2 gives 2 and wins, while 1,1,1 gives 1 and does not win.
-                result.WinState = hou3.GroupBy(s => s).Count() == 2 ? WinState.Win : WinState.NotWin;
+                result.WinState = hou3.GroupBy(s => s).Count() == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -73,7 +73,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var temporary = hou3.OrderBy(t => t).ToList();
                 // Three distinct values with a span of exactly 2 must be consecutive. For example,
                 // 9,10,11 has a span of 2 and wins.
-                result.WinState = group == 3 && temporary.Last() - temporary.First() == 2 ? WinState.Win : WinState.NotWin;
+                result.WinState = group == 3 && temporary.Last() - temporary.First() == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -76,7 +76,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var judge = (temporary[1] - temporary[0] == 1) || (temporary[2] - temporary[1] == 1);
                 // A span above 2 excludes full straights. For example, 5,4,0 becomes 4,5,10 with a
                 // span of 6 and one adjacent gap, so it wins.
-                result.WinState = @group == 3 && temporary.Last() - temporary.First() > 2 && judge ? WinState.Win : WinState.NotWin;
+                result.WinState = @group == 3 && temporary.Last() - temporary.First() > 2 && judge ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -61,7 +61,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var group = gameResult.Skip(2).Take(3).GroupBy(s => s).Count();
 
                 // Only one distinct value counts as a triple. For example, 0,0,0 gives 1 and wins.
-                result.WinState = group == 1 ? WinState.Win : WinState.NotWin;
+                result.WinState = group == 1 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -62,7 +62,7 @@ namespace Lottery.Award.Calculation.Shishicai
 
                 // Exactly two distinct values wins. For example, 6,9,6 gives 2 and wins, while
                 // 3,3,3 gives 1 and does not win.
-                result.WinState = qian3.GroupBy(s => s).Count() == 2 ? WinState.Win : WinState.NotWin;
+                result.WinState = qian3.GroupBy(s => s).Count() == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

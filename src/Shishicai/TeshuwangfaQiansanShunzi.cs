@@ -72,7 +72,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var temporary = qian3.OrderBy(t => t).ToList();
                 // Three distinct values spanning exactly 2 must be consecutive. For example, 3,2,1
                 // sorts to 1,2,3 with a span of 2 and wins.
-                result.WinState = group == 3 && temporary.Last() - temporary.First() == 2 ? WinState.Win : WinState.NotWin;
+                result.WinState = group == 3 && temporary.Last() - temporary.First() == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -75,7 +75,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var judge = temporary[1] - temporary[0] > 1 && temporary[2] - temporary[1] > 1;
                 // A slice shorter than three numbers would already have thrown at the indexing
                 // step and been reported as FailServer.
-                result.WinState = judgelength == 3 && judge ? WinState.Win : WinState.NotWin;
+                result.WinState = judgelength == 3 && judge ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -77,7 +77,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var judge = (temporary[1] - temporary[0] == 1) || (temporary[2] - temporary[1] == 1);
                 // A span above 2 rules out full straights. For example, 9,10,13 has a span of 4
                 // and one adjacent gap, so it wins, while 9,10,11 does not.
-                result.WinState = @group == 3 && temporary.Last() - temporary.First() > 2 && judge ? WinState.Win : WinState.NotWin;
+                result.WinState = @group == 3 && temporary.Last() - temporary.First() > 2 && judge ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -77,7 +77,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 // Indexes 1 to 3 are the middle three digits. One distinct value means all three
                 // are equal, for example 1,5,5,5,x gives a win.
-                result.WinState = gameResult.Skip(1).Take(3).GroupBy(s => s).Count() == 1 ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = gameResult.Skip(1).Take(3).GroupBy(s => s).Count() == 1 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -77,7 +77,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // Exactly two distinct values means one digit repeats and one differs, for example
                 // 1,1,2. A triple gives one distinct value and loses, which keeps pairs apart from
                 // triples.
-                result.WinState = lstGameResult.GroupBy(s => s).Count() == 2 ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = lstGameResult.GroupBy(s => s).Count() == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -88,7 +88,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 List<int> lstOrder = lstGameResult.OrderBy(t => t).ToList();
                 // Three distinct values whose max minus min is 2 form a run, for example 3,1,2
                 // sorts to 1,2,3. A pair or triple fails the distinct check.
-                result.WinState = groupCount == 3 && lstOrder.Last() - lstOrder.First() == 2 ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = groupCount == 3 && lstOrder.Last() - lstOrder.First() == 2 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -90,7 +90,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // adjacent digits. For example 1,5,7 gives gaps 4 and 2 and wins, while 1,5,6
                 // loses.
                 bool flag1 = lstOrder[1] - lstOrder[0] > 1 && lstOrder[2] - lstOrder[1] > 1;
-                result.WinState = (groupCount == 3 && flag1 ) ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = (groupCount == 3 && flag1 ) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -89,7 +89,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 int iBetContent = Convert.ToInt32(betContent);
                 // Wins when the drawn digit at that position equals the single bet number. For
                 // example, position 0 with bet 0 against 0,2,3,5,2 wins.
-                result.WinState = gameResult[iPos] == iBetContent ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = gameResult[iPos] == iBetContent ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

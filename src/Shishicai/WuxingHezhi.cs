@@ -97,7 +97,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // 45.
                 int iBetCotnent = Convert.ToInt32( betContent);
                 // Sums all five digits. For example 0,0,1,0,0 sums to 1 and wins a bet of 1.
-                result.WinState = gameResult.Sum() == iBetCotnent ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = gameResult.Sum() == iBetCotnent ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -79,7 +79,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 int iPos = Convert.ToInt32(position);
                 // Digits 0 to 4 count as small. For example index 4 of 2,0,6,5,2 is 2, so the bet
                 // wins.
-                result.WinState = gameResult[iPos]<5 ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = gameResult[iPos]<5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

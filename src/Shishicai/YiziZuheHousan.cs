@@ -90,7 +90,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // match. This matches the single-win rule in the tip. For example 8,3,5 against
                 // bet 5 gives {5}.
                 var nums = lstGameResult.Intersect(new List<int> { Convert.ToInt32(betContent) }).ToList();
-                result.WinState = nums.Count > 0 ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = nums.Count > 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -88,7 +88,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // Intersect removes duplicates, so repeated matches still count as one win. For
                 // example 9,5,8 against bet 5 gives {5}.
                 var nums = lstGameResult.Intersect(new List<int> { Convert.ToInt32(betContent) }).ToList();
-                result.WinState = nums.Count > 0 ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = nums.Count > 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

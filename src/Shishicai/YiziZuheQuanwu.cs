@@ -87,7 +87,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // bet 5 gives one match, not two.
                 var nums = gameResult.Intersect(new List<int> { Convert.ToInt32(betContent) }).ToList();
                 // Any match at all is a single win.
-                result.WinState = nums.Count > 0 ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = nums.Count > 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

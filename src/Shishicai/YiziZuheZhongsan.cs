@@ -88,7 +88,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // Intersect removes duplicates, so one win counts however often the digit appears.
                 // For example 5,8,3 against bet 5 gives {5}.
                 var nums = lstGameResult.Intersect(new List<int> { Convert.ToInt32(betContent) }).ToList();
-                result.WinState = nums.Count > 0 ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = nums.Count > 0 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

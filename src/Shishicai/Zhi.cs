@@ -82,7 +82,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // empty, so it counts as prime, as the tip lists. For 4 the range is {2}, which
                 // divides 4, so it loses. For 9 the range is {2,3} and 3 divides 9. Zero is
                 // excluded first, because it is divisible by everything.
-                result.WinState = num!=0 && Enumerable.Range(2, (int)Math.Sqrt(num) - 1).All((i) => (num % i != 0)) ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = num!=0 && Enumerable.Range(2, (int)Math.Sqrt(num) - 1).All((i) => (num % i != 0)) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

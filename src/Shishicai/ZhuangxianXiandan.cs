@@ -34,7 +34,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
                 // Using != 0 rather than == 1 keeps the test correct even for a negative
                 // remainder.
-                res.WinState = (point.Another % 2 != 0) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (point.Another % 2 != 0) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -39,7 +39,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // The trial divisors run from 2 to floor(sqrt(n)). For n = 9 they are {2,3}, and 3
                 // divides 9, so it wins. For n = 1 or 2 the range is empty, so both count as prime
                 // and lose.
-                res.WinState = (number != 0 && Enumerable.Range(2, (int)(Math.Sqrt(number) - 1)).All(i => number % i != 0)) ? WinState.Lose : WinState.XinWin;
+                res.WinState = (number != 0 && Enumerable.Range(2, (int)(Math.Sqrt(number) - 1)).All(i => number % i != 0)) ? WinState.Lose : WinState.Win;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

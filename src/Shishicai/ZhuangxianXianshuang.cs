@@ -33,7 +33,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
                 // For example, Another = 0 or 6 wins, while 7 loses.
-                res.WinState = (point.Another % 2 == 0) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (point.Another % 2 == 0) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -33,7 +33,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
                 // The threshold is inclusive, so 5 is big and 4 is small.
-                res.WinState = (point.This >= 5) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (point.This >= 5) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -33,7 +33,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
                 // For example, This = 0 or 8 wins, while 3 loses.
-                res.WinState = (point.This % 2 == 0) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (point.This % 2 == 0) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -33,7 +33,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
                 // The bound is strict, so 4 wins and 5 loses.
-                res.WinState = (point.This < 5) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (point.This < 5) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -53,7 +53,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 int x = gameResult[3];
                 int y = gameResult[4];
                 // For example a draw ending in 7,7 wins.
-                result.WinState = x == y ? Core.WinState.Win : Core.WinState.NotWin;
+                result.WinState = x == y ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -52,7 +52,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 int x = gameResult[0];
                 int y = gameResult[1];
                 // For example a draw starting 3,3 wins.
-                result.WinState = x ==y ? Core.WinState.Win : Core.WinState.NotWin;
+                result.WinState = x ==y ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -51,7 +51,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // class.
                 Point gamePoint = AlgorithmFactory.Instance().Zhuangxianhe.Execute<List<int>, Point>(gameResult);
                 // A tie is when This equals Another. Any other outcome loses.
-                result.WinState = gamePoint.This == gamePoint.Another ? Lottery.Core.WinState.Win : Lottery.Core.WinState.NotWin;
+                result.WinState = gamePoint.This == gamePoint.Another ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

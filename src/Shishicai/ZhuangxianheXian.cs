@@ -34,7 +34,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
                 // For example, This = 3 and Another = 7 wins, while 7 against 7 loses.
-                res.WinState = (point.This < point.Another) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (point.This < point.Another) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

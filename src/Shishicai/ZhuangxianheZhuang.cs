@@ -35,7 +35,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
                 // XinWin is the win value for every bet type, banker bets included. For example,
                 // This = 8 and Another = 2 wins.
-                res.WinState = (point.This > point.Another) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (point.This > point.Another) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -37,7 +37,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 // For example, the draw 2,0,9,7,6 sums to 24 and wins. A sum of exactly 23 also
                 // wins.
-                res.WinState = gameResult.Sum() >= 23 ? WinState.XinWin : WinState.Lose;
+                res.WinState = gameResult.Sum() >= 23 ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -35,7 +35,7 @@ namespace Lottery.Award.Calculation.Shishicai
                     return res;
                 }
                 // For example, the draw 2,0,2,9,0 sums to 13, which is odd, so it wins.
-                res.WinState = (gameResult.Sum() % 2 != 0) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (gameResult.Sum() % 2 != 0) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

@@ -36,7 +36,7 @@ namespace Lottery.Award.Calculation.Shishicai
                     return res;
                 }
                 // For example, the draw 2,0,3,9,0 sums to 14, which is even, so it wins.
-                res.WinState = (gameResult.Sum() % 2 == 0) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (gameResult.Sum() % 2 == 0) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

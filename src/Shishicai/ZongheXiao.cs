@@ -36,7 +36,7 @@ namespace Lottery.Award.Calculation.Shishicai
                     return res;
                 }
                 // For example, the draw 2,0,9,7,4 sums to 22 and wins.
-                res.WinState = gameResult.Sum() < 23 ? WinState.XinWin : WinState.Lose;
+                res.WinState = gameResult.Sum() < 23 ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

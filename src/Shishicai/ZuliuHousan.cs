@@ -66,7 +66,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // Intersect yields distinct values, so a repeated bet number cannot count twice.
                 // For example, bet 1,2,3,4 against 1,2,4 gives 3 matches and wins.
                 var half = intBetList.Intersect(result).ToList();
-                res.WinState = (half.Count == 3) ? WinState.XinWin : WinState.Lose;
+                res.WinState = (half.Count == 3) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
             }
             catch (Exception e)

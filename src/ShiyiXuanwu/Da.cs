@@ -54,7 +54,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Wins for 6 through 10. For example, 06 at the chosen index wins, 05 loses and 11
                 // loses.
-                result.WinState = (gameResult[pos] != 11 && gameResult[pos] >= 6) ? WinState.Win : WinState.NotWin;
+                result.WinState = (gameResult[pos] != 11 && gameResult[pos] >= 6) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

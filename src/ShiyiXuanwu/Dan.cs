@@ -56,7 +56,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Membership test on the single drawn value. For example, a drawn 05 wins and a
                 // drawn 11 loses.
-                result.WinState = arr.Contains(gameResult[pos]) ? WinState.Win : WinState.NotWin;
+                result.WinState = arr.Contains(gameResult[pos]) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

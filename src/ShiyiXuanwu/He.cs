@@ -53,7 +53,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // This compares one drawn value against the set, so the other positions have no
                 // effect.
-                result.WinState = arr.Contains(gameResult[pos]) ? WinState.Win : WinState.NotWin;
+                result.WinState = arr.Contains(gameResult[pos]) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

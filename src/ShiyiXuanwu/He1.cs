@@ -49,7 +49,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Index 4 is safe only because CheckGameResult has already enforced the length
                 // MaxLength. This relies on MaxLength being 5.
-                result.WinState = arr.Contains(gameResult[4]) ? WinState.Win : WinState.NotWin;
+                result.WinState = arr.Contains(gameResult[4]) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -49,7 +49,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Index 4 is the last of the five drawn numbers, and it is always in range after
                 // the length check.
-                result.WinState = arr.Contains(gameResult[4]) ? WinState.Win : WinState.NotWin;
+                result.WinState = arr.Contains(gameResult[4]) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

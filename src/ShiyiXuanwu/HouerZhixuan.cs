@@ -59,7 +59,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Order matters. For example, a bet of 01,02 wins on * * * 01 02 but not on * * *
                 // 02 01.
-                result.WinState = (gameResult[3] == betList[0] && gameResult[4] == betList[1]) ? WinState.Win : WinState.NotWin;
+                result.WinState = (gameResult[3] == betList[0] && gameResult[4] == betList[1]) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

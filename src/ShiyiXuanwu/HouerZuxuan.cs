@@ -65,7 +65,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 // drawn, in any order.
                 int count = betList.Except(gameList).Count();
 
-                result.WinState = (count == 0) ? WinState.Win : WinState.NotWin;
+                result.WinState = (count == 0) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -52,7 +52,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Checks indexes 2, 3 and 4. For example, a bet of 01 wins on * * 01 * * and on *
                 // * * * 01.
-                result.WinState = gameResult.Skip(2).Take(3).Any(t => t == num) ? WinState.Win : WinState.NotWin;
+                result.WinState = gameResult.Skip(2).Take(3).Any(t => t == num) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

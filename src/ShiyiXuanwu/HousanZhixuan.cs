@@ -57,7 +57,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Exact order at indexes 2, 3 and 4. For example, 01,02,03 wins only on * * 01 02
                 // 03.
-                result.WinState = (gameResult[2] == betList[0] && gameResult[3] == betList[1] && gameResult[4] == betList[2]) ? WinState.Win : WinState.NotWin;
+                result.WinState = (gameResult[2] == betList[0] && gameResult[3] == betList[1] && gameResult[4] == betList[2]) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -62,7 +62,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 // For example, 01,02,03 wins on * * 03 01 02.
                 int count = betList.Except(gameList).Count();
 
-                result.WinState = (count == 0) ? WinState.Win : WinState.NotWin;
+                result.WinState = (count == 0) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

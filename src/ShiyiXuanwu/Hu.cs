@@ -65,7 +65,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Wins when the earlier ball is smaller. For example, 09 vs 11 wins. Drawn values
                 // are distinct, so a tie cannot happen.
-                result.WinState = gameResult[p0] < gameResult[p1] ? WinState.Win : WinState.NotWin;
+                result.WinState = gameResult[p0] < gameResult[p1] ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -68,7 +68,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 // is a win.
                 var diffrentCount = betContentArray.Except(gameResult).Count();
 
-                result.WinState = (diffrentCount == 0 ? WinState.Win : WinState.Lost);
+                result.WinState = (diffrentCount == 0 ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -66,7 +66,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 // 08,04,11,05,03 none are missing, which is a win.
                 var diffrentCount = betContentArray.Except(gameResult).Count();
 
-                result.WinState = (diffrentCount == 0 ? WinState.Win : WinState.Lost);
+                result.WinState = (diffrentCount == 0 ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

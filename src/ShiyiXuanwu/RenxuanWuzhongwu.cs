@@ -62,7 +62,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 // A count of 0 means no pick is outside the draw. For picks 08,04,11,05,03 and the
                 // same draw, this is a win.
                 var diffrentCount = betContentArray.Except(gameResult).Count();
-                result.WinState = (diffrentCount == 0 ? WinState.Win : WinState.Lost);
+                result.WinState = (diffrentCount == 0 ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

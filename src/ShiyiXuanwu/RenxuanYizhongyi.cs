@@ -54,7 +54,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 var bc = Convert.ToInt32(betContent);
 
                 // For bet 05 and draw 08,04,11,05,03, the 05 in the fourth slot makes this a win.
-                result.WinState = (gameResult.Any(t => t == bc) ? WinState.Win : WinState.Lost);
+                result.WinState = (gameResult.Any(t => t == bc) ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

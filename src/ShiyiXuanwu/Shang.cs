@@ -56,7 +56,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Index 4 is the fifth number. For draw 03,08,01,04,01 the last value is 01, which
                 // is a win.
-                result.WinState = (setShang.Contains(gameResult[4]) ? WinState.Win : WinState.Lost);
+                result.WinState = (setShang.Contains(gameResult[4]) ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

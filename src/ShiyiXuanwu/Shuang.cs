@@ -57,7 +57,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Only listed values win; 11 is not listed, so a drawn 11 loses. For draw
                 // 03,08,01,04,02 at position 4, the 02 wins.
-                result.WinState = (setShuang.Contains(gameResult[p]) ? WinState.Win : WinState.Lost);
+                result.WinState = (setShuang.Contains(gameResult[p]) ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

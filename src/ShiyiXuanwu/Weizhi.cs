@@ -55,7 +55,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 var p = Convert.ToInt32(position);
                 var bc = Convert.ToInt32(betContent);
 
-                result.WinState = (gameResult[p] == bc ? WinState.Win : WinState.Lost);
+                result.WinState = (gameResult[p] == bc ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -51,7 +51,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // The bet wins when the fifth number is 8 through 11. For draw 03,08,01,04,11 the
                 // 11 wins.
-                result.WinState = (setXia.Contains(gameResult[4]) ? WinState.Win : WinState.Lost);
+                result.WinState = (setXia.Contains(gameResult[4]) ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -50,7 +50,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Values 1 to 5 win and 11 loses. For draw 03,08,02,05,01 at position 4, the 01
                 // wins.
-                result.WinState = (gameResult[p] != 11 && gameResult[p] <= 5 ? WinState.Win : WinState.Lost);
+                result.WinState = (gameResult[p] != 11 && gameResult[p] <= 5 ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

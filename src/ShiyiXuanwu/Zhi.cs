@@ -56,7 +56,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // For draw 03,08,01,05,07 at position 4, the 07 is listed, so the bet wins. A
                 // drawn 11 is not listed and loses.
-                result.WinState = (setZhi.Contains(gameResult[p]) ? WinState.Win : WinState.Lost);
+                result.WinState = (setZhi.Contains(gameResult[p]) ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

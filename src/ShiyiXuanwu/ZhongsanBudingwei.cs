@@ -52,7 +52,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
 
                 // Skip(1).Take(3) keeps indexes 1 to 3. For bet 01, the draw 05,01,* wins, while
                 // 01 in the first or last slot loses.
-                result.WinState = (gameResult.Skip(1).Take(3).Any(t => t == bc) ? WinState.Win : WinState.Lost);
+                result.WinState = (gameResult.Skip(1).Take(3).Any(t => t == bc) ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

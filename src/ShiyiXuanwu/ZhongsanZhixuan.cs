@@ -64,7 +64,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 // Each pick is compared by position. For picks 01,02,03, the draw *,01,02,03,*
                 // wins but *,02,01,03,* loses.
                 result.WinState = (gameResult[1] == betContentArray[0] && gameResult[2] == betContentArray[1] && gameResult[3] == betContentArray[2])
-                    ? WinState.Win : WinState.Lost;
+                    ? WinState.Win : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -70,7 +70,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 // middle 02,01,06 the count is 0, which is a win.
                 var diffrentCount = betContentArray.Except(openCode).Count();
 
-                result.WinState = (diffrentCount == 0 ? WinState.Win : WinState.Lost);
+                result.WinState = (diffrentCount == 0 ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

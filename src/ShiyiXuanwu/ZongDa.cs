@@ -56,7 +56,7 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 var total = gameResult.Sum();
 
                 // 33 meets the threshold, so that draw wins.
-                result.WinState = (total >= 30 ? WinState.Win : WinState.Lost);
+                result.WinState = (total >= 30 ? WinState.Win : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

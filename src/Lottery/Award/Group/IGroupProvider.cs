@@ -3,7 +3,7 @@ namespace Lottery.Award.Group
     /// <summary>
     /// This is the code and display name of a group.
     /// </summary>
-    public interface IGroupInfo
+    public interface IGroupProvider
     {
         string Code { get; }
 

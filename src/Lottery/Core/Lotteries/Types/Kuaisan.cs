@@ -1,0 +1,9 @@
+namespace Lottery.Core.Lotteries.Types
+{
+    /// <summary>
+    /// 快3
+    /// </summary>
+    public class Kuaisan : ILotteryType
+    {
+    }
+}

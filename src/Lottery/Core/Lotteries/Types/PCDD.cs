@@ -1,0 +1,9 @@
+namespace Lottery.Core.Lotteries.Types
+{
+    /// <summary>
+    /// PC蛋蛋
+    /// </summary>
+    public class PCDD : ILotteryType
+    {
+    }
+}
