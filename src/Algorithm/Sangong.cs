@@ -13,8 +13,8 @@ namespace Lottery.Award.Calculation.Algorithm
     }
 
     /// <summary>
-    /// Computes two three-card points from the first five numbers. Each point is a sum mod 10, with
-    /// 0 counted as 10.
+    /// Computes two three-card points from the first five numbers. Each point is a sum mod 10, from
+    /// 0 to 9.
     /// </summary>
     internal class Sangong : IAlgorithm
     {
@@ -35,9 +35,6 @@ namespace Lottery.Award.Calculation.Algorithm
             // shared by both. For example, 3,4,5,6,7 gives 2 and 8.
             int a = list.Take(3).Sum() % 10;
             int b = list.Skip(2).Take(3).Sum() % 10;
-            // A 0 point is reported as 10, so the result range is 1 to 10.
-            a = a == 0 ? 10 : a;
-            b = b == 0 ? 10 : b;
             Point data = new Point()
             {
                 This = a,

@@ -56,7 +56,7 @@ namespace Lottery.Award.Calculation.Kuaisan
         }
 
         /// <summary>
-        /// The bet is one target sum. It wins when the dice add up to it and are not all equal.
+        /// The bet is one target sum. It wins when the dice add up to it.
         /// </summary>
         public override Result Execute(List<int> gameResult, string betContent = null, string position = null)
         {
@@ -72,9 +72,8 @@ namespace Lottery.Award.Calculation.Kuaisan
                 // A non-numeric bet makes Convert.ToInt32 throw, and the catch reports it as
                 // FailServer.
                 int numberHz = Convert.ToInt32(betContent);//投注的和值号码
-                // Sums of 3 and 18 arise only from 1,1,1 and 6,6,6, which this check rejects, so
-                // those targets never win. For example, target 4 wins against 1,1,2.
-                result.WinState = (gameResult.Sum() == numberHz && gameResult.GroupBy(t => t).Count() > 1) ? WinState.Win : WinState.Lose;
+                // Triples count too, so 1,1,1 wins target 3. For example, target 4 wins against 1,1,2.
+                result.WinState = gameResult.Sum() == numberHz ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -52,10 +52,14 @@ namespace Lottery.Award.Calculation.Liuhecai
                     n = (n / 10);
                 }
                 while (n > 0);
-                // Small is a digit sum of 6 or less, and 49 never wins here.
+                // Small is a digit sum of 6 or less; 49 is held back as a tie.
                 if (gameResult[p] != 49 && sum <= 6)
                 {
                     result.WinState = WinState.Win;
+                }
+                else if (gameResult[p] == 49)
+                {
+                    result.WinState = WinState.With;
                 }
                 else
                 {

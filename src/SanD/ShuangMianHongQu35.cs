@@ -12,7 +12,7 @@ namespace Lottery.Award.Calculation.SanD
         public override string Name => "双面红区35";
         public override string Tip => "待补充";
         public override string Example => "待补充";
-        public override int MaxLength => 6;
+        public override int MaxLength => 5;
         public override int MaxNum => 35;
         public override int BetContentMinNum => 1;
         public override int BetContentMaxNum => 35;
@@ -21,7 +21,7 @@ namespace Lottery.Award.Calculation.SanD
             var result = new Result();
             try
             {
-                // The first 6 numbers form the red area; any trailing numbers are ignored.
+                // The first 5 numbers form the red area; the 2 back numbers after them are ignored.
                 var input = gameResult.Take(MaxLength).ToList();
                 var checkResult = Checker.CheckGameResult(input);
                 if (checkResult.Code != Code.Success)
@@ -35,7 +35,7 @@ namespace Lottery.Award.Calculation.SanD
                 {
                     // Input that cannot be parsed throws and is reported as FailServer.
                     var betContentValue = int.Parse(betContent);
-                    // The bet wins when the chosen number is among those 6.
+                    // The bet wins when the chosen number is among those 5.
                     result.WinState = input.Any(r => r == betContentValue) ? WinState.Win : WinState.Lose;
                     result.SetCode(Code.Success);
                 }

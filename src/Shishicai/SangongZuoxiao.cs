@@ -30,7 +30,7 @@ namespace Lottery.Award.Calculation.Shishicai
                     return result;
                 }
                 var value = AlgorithmFactory.Instance().Sangong.Execute<List<int>, Point>(gameResult);
-                // Only the last digit is tested, so a This score of 10 counts as 0 and wins.
+                // A This score of 0 to 4 is small and wins.
                 result.WinState = value.This % 10 < 5 ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }

@@ -62,13 +62,13 @@ namespace Lottery.Award.Calculation.Shishicai
                 // Only the first three drawn numbers are judged for this bet.
                 var hou3 = gameResult.Take(3).ToList();
 
-                // The remap runs only when a zero is present, so draws without a zero keep their
-                // plain digit values.
-                if (hou3.Any(t => t == 0)) //变号数//0->10
+                // The remap runs only when both a 0 and a 9 are drawn, so other draws keep their
+                // plain digit values and 4 and 5 stay adjacent.
+                if (hou3.Any(t => t == 0) && hou3.Any(t => t == 9)) //变号数//0->10
                 {
                     // Zero becomes 10 and digits below 5 are lifted by 10, so runs across 9 and 0
-                    // become adjacent. For example, 9,0,1 becomes 9,10,11, and 0,1,5 becomes
-                    // 10,11,15.
+                    // become adjacent. For example, 9,0,1 becomes 9,10,11, and 3,9,0 becomes
+                    // 13,9,10.
                     hou3 = hou3.ConvertAll(i => i < 5 ? i + 10 : i);
                 }
 

@@ -60,12 +60,12 @@ namespace Lottery.Award.Calculation.Shishicai
                 // Only the first three drawn numbers are judged.
                 var hou3 = gameResult.Take(3).ToList();
 
-                // Zero is remapped only when it appears, so that runs across 9 and 0 count as
-                // adjacent.
-                if (hou3.Any(t => t == 0)) //变号数//0->10
+                // Zero is remapped only when a 9 is drawn too, so that runs across 9 and 0 count
+                // as adjacent.
+                if (hou3.Any(t => t == 0) && hou3.Any(t => t == 9)) //变号数//0->10
                 {
-                    // Zero becomes 10 and digits below 5 gain 10. For example, 0,5,7 becomes
-                    // 10,5,7, so after sorting it is 5,7,10.
+                    // Zero becomes 10 and digits below 5 gain 10. For example, 0,9,7 becomes
+                    // 10,9,7, so after sorting it is 7,9,10.
                     hou3 = hou3.ConvertAll(i => i < 5 ? i + 10 : i);
                 }
 

@@ -59,9 +59,9 @@ namespace Lottery.Award.Calculation.Shishicai
                 // This takes the three numbers starting at index 2, meaning indexes 2, 3 and 4.
                 var qian3 = gameResult.Skip(2).Take(3).ToList();
 
-                // The remap applies only when a zero is present, so that 9 and 0 count as
-                // adjacent.
-                if (qian3.Any(t => t == 0)) //变号数//0->10
+                // The remap applies only when both a 0 and a 9 are drawn, so that 9 and 0 count
+                // as adjacent.
+                if (qian3.Any(t => t == 0) && qian3.Any(t => t == 9)) //变号数//0->10
                 {
                     // Zero becomes 10 and digits below 5 gain 10. For example, 9,0,3 becomes
                     // 9,10,13, where 9 and 10 are adjacent.
@@ -74,8 +74,8 @@ namespace Lottery.Award.Calculation.Shishicai
                 // If the slice holds fewer than three numbers, this indexing throws and the result
                 // becomes FailServer.
                 var judge = (temporary[1] - temporary[0] == 1) || (temporary[2] - temporary[1] == 1);
-                // A span above 2 excludes full straights. For example, 5,4,0 becomes 4,5,10 with a
-                // span of 6 and one adjacent gap, so it wins.
+                // A span above 2 excludes full straights. For example, 5,4,0 sorts to 0,4,5 with a
+                // span of 5 and one adjacent gap, so it wins.
                 result.WinState = @group == 3 && temporary.Last() - temporary.First() > 2 && judge ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }

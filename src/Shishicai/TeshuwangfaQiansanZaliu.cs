@@ -60,8 +60,8 @@ namespace Lottery.Award.Calculation.Shishicai
                 // Only indexes 2, 3 and 4 of the draw are judged.
                 var qian3 = gameResult.Skip(2).Take(3).ToList();
 
-                // Zero is remapped only when it appears, so that 9 and 0 count as adjacent.
-                if (qian3.Any(t => t == 0)) //变号数//0->10
+                // Zero is remapped only when a 9 is drawn too, so that 9 and 0 count as adjacent.
+                if (qian3.Any(t => t == 0) && qian3.Any(t => t == 9)) //变号数//0->10
                 {
                     // Zero becomes 10 and digits below 5 gain 10. For example, 0,9,4 becomes
                     // 10,9,14, where 9 and 10 are adjacent.

@@ -60,9 +60,9 @@ namespace Lottery.Award.Calculation.Shishicai
                 // This takes the three numbers at indexes 1, 2 and 3.
                 var zhong3 = gameResult.Skip(1).Take(3).ToList();
 
-                // The remap applies only when a zero is present, so that 9 and 0 count as
-                // adjacent.
-                if (zhong3.Any(t => t == 0)) //变号数//0->10
+                // The remap applies only when both a 0 and a 9 are drawn, so that 9 and 0 count
+                // as adjacent.
+                if (zhong3.Any(t => t == 0) && zhong3.Any(t => t == 9)) //变号数//0->10
                 {
                     // Zero becomes 10 and digits below 5 gain 10. For example, 3,9,0 becomes
                     // 13,9,10, which sorts to 9,10,13.

@@ -76,9 +76,9 @@ namespace Lottery.Award.Calculation.Shishicai
                 }
                 // Takes the middle three digits, indexes 1 to 3.
                 List<int> lstGameResult = gameResult.Skip(1).Take(3).ToList();
-                // Uses the same 0 wraparound as the straight play, so that 9 and 0 count as
-                // adjacent. For example 1,0,9 becomes 11,10,9, which has gaps of 1 and so loses.
-                if (lstGameResult.Any(t => t == 0))
+                // When both a 0 and a 9 are drawn, 9 and 0 count as adjacent. For example 1,0,9
+                // becomes 11,10,9, which has gaps of 1 and so loses.
+                if (lstGameResult.Any(t => t == 0) && lstGameResult.Any(t => t == 9))
                 {
                     lstGameResult = lstGameResult.ConvertAll<int>(i => i < 5 ? i + 10 : i);
                 }
