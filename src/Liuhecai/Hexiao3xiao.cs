@@ -122,7 +122,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                     }
                 }
                
-                // A draw of 49 lands here as NoWin, because ties count as losses.
+                // A draw of 49 lands here as Lose, because ties count as losses.
                 result.WinState = isWin ? WinState.Win : WinState.Lose;              
                 
                 result.SetCode(Code.Success);

@@ -107,7 +107,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var isWin = false;
 
                 // The special number is gameResult[6]. A match in any chosen zodiac wins, but 49
-                // is excluded, so a draw of 49 always settles as NoWin.
+                // is excluded, so a draw of 49 always settles as Lose.
                 foreach (var item in betContentList)
                 {
                     // A key missing from ZodiacNumDictionary throws and is reported as FailServer.
@@ -119,7 +119,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                     }
                 }
 
-                // The tie on 49 is recorded as NoWin, since ties count as losses.
+                // The tie on 49 is recorded as Lose, since ties count as losses.
                 result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);

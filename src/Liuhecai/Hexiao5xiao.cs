@@ -105,7 +105,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var isWin = false;
 
                 // The special number at index 6 wins if any chosen zodiac contains it. A special
-                // of 49 never wins, so that draw settles as NoWin.
+                // of 49 never wins, so that draw settles as Lose.
                 foreach (var item in betContentList)
                 {
                     // A key absent from ZodiacNumDictionary throws and is reported as FailServer.
@@ -116,7 +116,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                     }
                 }
 
-                // A 49 draw, which counts as a tie, is recorded as NoWin.
+                // A 49 draw, which counts as a tie, is recorded as Lose.
                 result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);

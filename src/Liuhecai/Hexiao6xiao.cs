@@ -108,7 +108,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var isWin = false;
 
                 // The special number is index 6. A match in any chosen zodiac wins, except when
-                // the special is 49, which always settles as NoWin.
+                // the special is 49, which always settles as Lose.
                 foreach (var item in betContentList)
                 {
                     // An unknown key throws a lookup exception and becomes FailServer.
@@ -119,7 +119,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                     }
                 }
 
-                // A 49 draw is a tie and is recorded as NoWin.
+                // A 49 draw is a tie and is recorded as Lose.
                 result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);

@@ -107,7 +107,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var isWin = false;
 
                 // The special number at index 6 wins if any chosen zodiac holds it. 49 is
-                // excluded, so that draw is NoWin for every bet.
+                // excluded, so that draw is Lose for every bet.
                 foreach (var item in betContentList)
                 {
                     // A key missing from ZodiacNumDictionary throws and ends as FailServer.
@@ -118,7 +118,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                     }
                 }
 
-                // The tie on 49 is recorded as NoWin.
+                // The tie on 49 is recorded as Lose.
                 result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);

@@ -106,7 +106,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var isWin = false;
 
                 // The special number is index 6. Any chosen zodiac containing it wins, except 49,
-                // which is always NoWin.
+                // which is always Lose.
                 foreach (var item in betContentList)
                 {
                     // An unknown key throws and is reported as FailServer.
@@ -117,7 +117,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                     }
                 }
 
-                // A 49 draw counts as a tie and is recorded as NoWin.
+                // A 49 draw counts as a tie and is recorded as Lose.
                 result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);

@@ -106,7 +106,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var isWin = false;
 
                 // The special number at index 6 wins if it is in any chosen zodiac. A special of
-                // 49 never wins, so that draw settles as NoWin.
+                // 49 never wins, so that draw settles as Lose.
                 foreach (var item in betContentList)
                 {
                     // A key absent from ZodiacNumDictionary throws and becomes FailServer.
@@ -117,7 +117,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                     }
                 }
 
-                // The tie on 49 is recorded as NoWin.
+                // The tie on 49 is recorded as Lose.
                 result.WinState = isWin ? WinState.Win : WinState.Lose;
 
                 result.SetCode(Code.Success);

@@ -67,7 +67,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var posNum = Convert.ToInt32(position);
 
                 // This is the full winning set for this play. A ball outside the list, including
-                // 49, is NoWin.
+                // 49, is Lose.
                 var numList = new[] { 1, 2, 7, 8, 12, 13, 18, 19, 23, 24, 29, 30, 34, 35, 40, 45, 46 };
 
                 result.WinState = numList.Any(s => s == gameResult[posNum]) ? WinState.Win : WinState.Lose;

@@ -75,7 +75,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var isWin = false;
 
                 // The loop stops at the first group that holds the special number. If none holds
-                // it, the result is NoWin.
+                // it, the result is Lose.
                 foreach (var item in indexNumList)
                 {
                     if (ZodiacNumDictionary[item].FindAll(n => n == winnum).Count > 0)

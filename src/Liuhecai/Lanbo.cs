@@ -67,7 +67,7 @@ namespace Lottery.Award.Calculation.Liuhecai
                 var posNum = Convert.ToInt32(position);
 
                 // This is the full winning set for this play. Any other ball, including 49, is
-                // NoWin.
+                // Lose.
                 var numList = new[] { 3, 4, 9, 10, 14, 15, 20, 25, 26, 31, 36, 37, 41, 42, 47, 48 };
 
                 result.WinState = numList.Any(s => s == gameResult[posNum]) ? WinState.Win : WinState.Lose;

@@ -33,7 +33,7 @@ namespace Lottery.Award.Calculation.Shishicai
                     return res;
                 }
                 var point = AlgorithmFactory.Instance().Zhuangxianhe.Execute<System.Collections.Generic.List<int>, Point>(gameResult);
-                // XinWin is the win value for every bet type, banker bets included. For example,
+                // Win is the win value for every bet type, banker bets included. For example,
                 // This = 8 and Another = 2 wins.
                 res.WinState = (point.This > point.Another) ? WinState.Win : WinState.Lose;
                 res.SetCode(Code.Success);
