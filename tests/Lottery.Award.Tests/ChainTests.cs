@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Lottery.Award;
 using Lottery.Lib.Response;
 using Xunit;
 

@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -24,20 +23,13 @@ namespace Lottery.Award.Tests
         [InlineData("k8ZongheDa", Low, null, WinState.Lose)]
         public void SettlesKuaile8Bets(string id, string draw, string betContent, WinState expected)
         {
-            var result = Bets.Settle("HGKL8", id, draw, betContent);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "HGKL8", id, draw, betContent);
         }
 
         [Fact]
         public void DrawOfNineteenNumbersIsRefused()
         {
-            var result = Bets.Settle("HGKL8", "k8xuan1", "1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19", "5");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果的长度不正确，必须【20】个", result.InnerMessage);
+            Bets.AssertRefused("开奖结果的长度不正确，必须【20】个", "HGKL8", "k8xuan1", "1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19", "5");
         }
     }
 }

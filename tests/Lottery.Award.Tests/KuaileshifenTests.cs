@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -19,20 +18,13 @@ namespace Lottery.Award.Tests
         [InlineData("90002", "1,2,3,4,5,6,7,8", null, WinState.Lose)]
         public void SettlesKuaileshifenBets(string id, string draw, string position, WinState expected)
         {
-            var result = Bets.Settle("GDKLSF", id, draw, null, position);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "GDKLSF", id, draw, null, position);
         }
 
         [Fact]
         public void NumberOfTwentyOneIsRefused()
         {
-            var result = Bets.Settle("GDKLSF", "90008", "21,1,2,3,4,5,6,7", null, "0");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果值范围越界：【21】", result.InnerMessage);
+            Bets.AssertRefused("开奖结果值范围越界：【21】", "GDKLSF", "90008", "21,1,2,3,4,5,6,7", null, "0");
         }
     }
 }

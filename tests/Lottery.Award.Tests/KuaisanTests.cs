@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -23,20 +22,13 @@ namespace Lottery.Award.Tests
         [InlineData("40006", "1,1,1", "3", WinState.Win)]
         public void SettlesKuaisanBets(string id, string draw, string betContent, WinState expected)
         {
-            var result = Bets.Settle("JSK3", id, draw, betContent);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "JSK3", id, draw, betContent);
         }
 
         [Fact]
         public void DieOfSevenIsRefused()
         {
-            var result = Bets.Settle("JSK3", "40008", "3,4,7");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果值范围越界：【7】", result.InnerMessage);
+            Bets.AssertRefused("开奖结果值范围越界：【7】", "JSK3", "40008", "3,4,7");
         }
     }
 }

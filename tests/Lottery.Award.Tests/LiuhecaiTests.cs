@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -31,20 +30,13 @@ namespace Lottery.Award.Tests
         [InlineData("60050", "2,3,4,5,6,8,14", "0", null, WinState.Lose)]
         public void SettlesLiuhecaiBets(string id, string draw, string betContent, string position, WinState expected)
         {
-            var result = Bets.Settle("XGLHC", id, draw, betContent, position);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "XGLHC", id, draw, betContent, position);
         }
 
         [Fact]
         public void RepeatedNumberInDrawIsRefused()
         {
-            var result = Bets.Settle("XGLHC", "6hcTemaWeizhi", "1,2,3,4,5,6,6", "6");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果值各项不能重复", result.InnerMessage);
+            Bets.AssertRefused("开奖结果值各项不能重复", "XGLHC", "6hcTemaWeizhi", "1,2,3,4,5,6,6", "6");
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Lottery.Award.Calculation.GroupInterface;
 using Lottery.Award.Group;
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -63,17 +62,17 @@ namespace Lottery.Award.Tests
         [InlineData("GDSYX5", "50004", "3,3,9,7,6", "开奖结果值各项不能重复")]
         public void DrawRules(string lotteryCode, string id, string draw, string message)
         {
-            AssertRefused(Bets.Settle(lotteryCode, id, draw, "0,2", "0,1"), message);
+            Bets.AssertRefused(message, lotteryCode, id, draw, "0,2", "0,1");
         }
 
         [Theory]
-        [InlineData("10014", "", "投注内容不能为空")]
-        [InlineData("10014", "0,a", "投注内容格式错误【a】")]
-        [InlineData("10014", "0", "投注内容必须【2】项")]
-        [InlineData("10014", "0,10", "投注内容范围越界：【10】")]
-        public void BetContentRules(string id, string betContent, string message)
+        [InlineData("", "投注内容不能为空")]
+        [InlineData("0,a", "投注内容格式错误【a】")]
+        [InlineData("0", "投注内容必须【2】项")]
+        [InlineData("0,10", "投注内容范围越界：【10】")]
+        public void BetContentRules(string betContent, string message)
         {
-            AssertRefused(Bets.Settle("CQSSC", id, "0,2,3,5,2", betContent, "0,1"), message);
+            Bets.AssertRefused(message, "CQSSC", "10014", "0,2,3,5,2", betContent, "0,1");
         }
 
         [Theory]
@@ -81,7 +80,7 @@ namespace Lottery.Award.Tests
         [InlineData("GDSYX5", "11RenxuanErzhonger", "8,4,11,5,3", "4,4", "投注内容各项的值不能重复")]
         public void BetItemRules(string lotteryCode, string id, string draw, string betContent, string message)
         {
-            AssertRefused(Bets.Settle(lotteryCode, id, draw, betContent), message);
+            Bets.AssertRefused(message, lotteryCode, id, draw, betContent);
         }
 
         [Theory]
@@ -90,14 +89,7 @@ namespace Lottery.Award.Tests
         [InlineData("0", "投注位置必须【2】个")]
         public void PositionRules(string position, string message)
         {
-            AssertRefused(Bets.Settle("CQSSC", "10014", "0,2,3,5,2", "0,2", position), message);
-        }
-
-        private static void AssertRefused(Result result, string message)
-        {
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal(message, result.InnerMessage);
+            Bets.AssertRefused(message, "CQSSC", "10014", "0,2,3,5,2", "0,2", position);
         }
     }
 }

@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -23,20 +22,13 @@ namespace Lottery.Award.Tests
         [InlineData("10048", "1,1,2", null, WinState.Lose)]
         public void SettlesPCDDBets(string id, string draw, string betContent, WinState expected)
         {
-            var result = Bets.Settle("PCDD", id, draw, betContent);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "PCDD", id, draw, betContent);
         }
 
         [Fact]
         public void DrawOfTwoDigitsIsRefused()
         {
-            var result = Bets.Settle("PCDD", "10037", "5,5");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果的长度不正确，必须【3】个", result.InnerMessage);
+            Bets.AssertRefused("开奖结果的长度不正确，必须【3】个", "PCDD", "10037", "5,5");
         }
     }
 }

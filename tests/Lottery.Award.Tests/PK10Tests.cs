@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -22,20 +21,13 @@ namespace Lottery.Award.Tests
         [InlineData("PK10QiansanZhixuan", Reversed, "1,2,3", WinState.Lose)]
         public void SettlesPK10Bets(string id, string draw, string betContent, WinState expected)
         {
-            var result = Bets.Settle("BJPK10", id, draw, betContent);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "BJPK10", id, draw, betContent);
         }
 
         [Fact]
         public void RepeatedPlaceIsRefused()
         {
-            var result = Bets.Settle("BJPK10", "PK10GuangjunLong", "1,1,3,4,5,6,7,8,9,10");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果值各项不能重复", result.InnerMessage);
+            Bets.AssertRefused("开奖结果值各项不能重复", "BJPK10", "PK10GuangjunLong", "1,1,3,4,5,6,7,8,9,10");
         }
     }
 }

@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -20,20 +19,13 @@ namespace Lottery.Award.Tests
         [InlineData("SMHQ35", "4,11,19,26,35,7,12", "7", null, WinState.Lose)]
         public void SettlesSanDBets(string id, string draw, string betContent, string position, WinState expected)
         {
-            var result = Bets.Settle("FC3D", id, draw, betContent, position);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "FC3D", id, draw, betContent, position);
         }
 
         [Fact]
         public void DigitOfTenIsRefused()
         {
-            var result = Bets.Settle("FC3D", "30000", "7,10,2", null, "0");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果值范围越界：【10】", result.InnerMessage);
+            Bets.AssertRefused("开奖结果值范围越界：【10】", "FC3D", "30000", "7,10,2", null, "0");
         }
     }
 }

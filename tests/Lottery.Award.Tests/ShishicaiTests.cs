@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -29,20 +28,13 @@ namespace Lottery.Award.Tests
         [InlineData("20601", "1,2,7,3,5", null, null, WinState.Win)]
         public void SettlesShishicaiBets(string id, string draw, string betContent, string position, WinState expected)
         {
-            var result = Bets.Settle("CQSSC", id, draw, betContent, position);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "CQSSC", id, draw, betContent, position);
         }
 
         [Fact]
         public void DrawOfFourDigitsIsRefused()
         {
-            var result = Bets.Settle("CQSSC", "20301", "3,4,3,5");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果的长度不正确，必须【5】个", result.InnerMessage);
+            Bets.AssertRefused("开奖结果的长度不正确，必须【5】个", "CQSSC", "20301", "3,4,3,5");
         }
     }
 }

@@ -1,4 +1,3 @@
-using Lottery.Lib.Response;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -22,20 +21,13 @@ namespace Lottery.Award.Tests
         [InlineData("50004", "1,2,7,10,11", null, null, WinState.Win)]
         public void SettlesShiyiXuanwuBets(string id, string draw, string betContent, string position, WinState expected)
         {
-            var result = Bets.Settle("GDSYX5", id, draw, betContent, position);
-
-            Assert.Equal(Code.Success, result.Code);
-            Assert.Equal(expected, result.WinState);
+            Bets.AssertSettles(expected, "GDSYX5", id, draw, betContent, position);
         }
 
         [Fact]
         public void RepeatedNumberIsRefused()
         {
-            var result = Bets.Settle("GDSYX5", "11RenxuanErzhonger", "8,4,8,5,3", "5,4");
-
-            Assert.NotEqual(Code.Success, result.Code);
-            Assert.Equal(WinState.Error, result.WinState);
-            Assert.Equal("开奖结果值各项不能重复", result.InnerMessage);
+            Bets.AssertRefused("开奖结果值各项不能重复", "GDSYX5", "11RenxuanErzhonger", "8,4,8,5,3", "5,4");
         }
     }
 }
