@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Lottery.Award;
 using Lottery.Award.LotteryExtend;
 
 namespace Lottery.Award.Example
