@@ -11,15 +11,13 @@ namespace Lottery.Award.Calculation.Liuhecai
     /// </summary>
     internal class Zodiac
     {
-        private static Dictionary<int, List<int>> _zodiacNumDictionary;
         public static Dictionary<int, List<int>> ZodiacNumDictionary
         {
             get
             {
-                // The table is built once on first access and then kept for the whole process. A
-                // change of lunar year, or of the config value, is not picked up until restart.
-                _zodiacNumDictionary = _zodiacNumDictionary ?? CreatePair();
-                return _zodiacNumDictionary;
+                // The table is rebuilt on every access, so a change of lunar year, or of the config
+                // value, is picked up without a restart.
+                return CreatePair();
             }
         }
 
