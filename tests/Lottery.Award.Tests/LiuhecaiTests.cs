@@ -1,3 +1,4 @@
+using System.Configuration;
 using Xunit;
 
 namespace Lottery.Award.Tests
@@ -31,6 +32,29 @@ namespace Lottery.Award.Tests
         public void SettlesLiuhecaiBets(string id, string draw, string betContent, string position, WinState expected)
         {
             Bets.AssertSettles(expected, "XGLHC", id, draw, betContent, position);
+        }
+
+        [Fact]
+        public void ZodiacBetsFollowAChangeOfLunarYear()
+        {
+            Bets.AssertSettles(WinState.Lose, "XGLHC", "60050", "2,3,4,5,6,8,14", "0");
+            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            var date = config.AppSettings.Settings["liuhecaiDate"];
+            var pinned = date.Value;
+            try
+            {
+                // 2021 is a year of the ox, so 鼠 moves on to 2, 14, 26 and 38.
+                date.Value = "2021-06-01";
+                config.Save();
+                ConfigurationManager.RefreshSection("appSettings");
+                Bets.AssertSettles(WinState.Win, "XGLHC", "60050", "2,3,4,5,6,8,14", "0");
+            }
+            finally
+            {
+                date.Value = pinned;
+                config.Save();
+                ConfigurationManager.RefreshSection("appSettings");
+            }
         }
 
         [Fact]
