@@ -36,7 +36,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // The test tries divisors from 2 up to the floor of the square root. For 1 the
                 // range is empty, so 1 loses. For 4 only 2 is tried, and it divides 4, so the bet
                 // wins.
-                result.WinState = subValue == 0 ? WinState.Win : Enumerable.Range(2, (int)Math.Sqrt((double)subValue) - 1).All(i => subValue % i != 0) ? WinState.Lose : WinState.Win;
+                result.WinState = subValue == 0 ? WinState.Win : Enumerable.Range(2, (int)Math.Sqrt(subValue) - 1).All(i => subValue % i != 0) ? WinState.Lose : WinState.Win;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

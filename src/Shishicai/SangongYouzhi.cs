@@ -35,7 +35,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // The test tries divisors from 2 up to the floor of the square root. For 1 the
                 // range is empty, so 1 wins. For 7 only 2 is tried, so it wins; for 8, 2 divides
                 // it, so it loses.
-                result.WinState = subValue == 0 ? WinState.Lose : Enumerable.Range(2, (int)Math.Sqrt((double)subValue) - 1).All(i => subValue % i != 0) ? WinState.Win : WinState.Lose;
+                result.WinState = subValue == 0 ? WinState.Lose : Enumerable.Range(2, (int)Math.Sqrt(subValue) - 1).All(i => subValue % i != 0) ? WinState.Win : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

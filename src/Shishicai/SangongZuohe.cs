@@ -35,7 +35,7 @@ namespace Lottery.Award.Calculation.Shishicai
                 // The test tries divisors from 2 up to the floor of the square root. For 1 the
                 // range is empty, so 1 is treated as prime and loses. For 9 the divisors tried are
                 // 2 and 3, and 3 divides 9, so it wins.
-                result.WinState = subValue == 0 ? WinState.Win : Enumerable.Range(2, (int)Math.Sqrt((double)subValue) - 1).All(i => subValue % i != 0) ? WinState.Lose : WinState.Win;
+                result.WinState = subValue == 0 ? WinState.Win : Enumerable.Range(2, (int)Math.Sqrt(subValue) - 1).All(i => subValue % i != 0) ? WinState.Lose : WinState.Win;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)
