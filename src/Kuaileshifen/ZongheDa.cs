@@ -45,8 +45,10 @@ namespace Lottery.Award.Calculation.Kuaileshifen
                     return result;
                 }
 
-                // Only a total strictly above 84 wins. For example, 85 wins and 84 loses.
-                result.WinState = gameResult.Sum() > 84 ? WinState.Win : WinState.Lose;
+                // Only a total strictly above 84 wins, and exactly 84 is a tie. For example, 85 wins
+                // and 84 ties.
+                var sum = gameResult.Sum();
+                result.WinState = sum > 84 ? WinState.Win : sum == 84 ? WinState.With : WinState.Lose;
                 result.SetCode(Code.Success);
             }
             catch (Exception ex)

@@ -55,8 +55,8 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 // 33.
                 var total = gameResult.Sum();
 
-                // Only a sum above 30 is big, so 33 wins and exactly 30 loses.
-                result.WinState = (total > 30 ? WinState.Win : WinState.Lose);
+                // Only a sum above 30 is big, so 33 wins and exactly 30 is a tie.
+                result.WinState = (total > 30 ? WinState.Win : total == 30 ? WinState.With : WinState.Lose);
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

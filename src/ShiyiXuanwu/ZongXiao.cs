@@ -40,9 +40,8 @@ namespace Lottery.Award.Calculation.ShiyiXuanwu
                 }
 
                 var sum = gameResult.Sum();
-                // The test is strict, so a sum of exactly 30 gives Lose here. No separate tie
-                // state is set.
-                result.WinState = sum < 30 ? WinState.Win : WinState.Lose;
+                // The test is strict, and a sum of exactly 30 is a tie.
+                result.WinState = sum < 30 ? WinState.Win : sum == 30 ? WinState.With : WinState.Lose;
                 result.SetCode(Lib.Response.Code.Success);
             }
             catch (Exception ex)

@@ -14,10 +14,10 @@ namespace Lottery.Award.Tests
         // 龙: the first ball against the second.
         [InlineData("50018", "11,9,8,6,10", null, "0,1", WinState.Win)]
         [InlineData("50018", "9,11,8,6,10", null, "0,1", WinState.Lose)]
-        // 总大 is a sum above 30 and 总小 below it; exactly 30 is neither.
+        // 总大 is a sum above 30 and 总小 below it; exactly 30 is a tie for both.
         [InlineData("50004", "3,8,9,7,6", null, null, WinState.Win)]
-        [InlineData("50004", "1,2,6,10,11", null, null, WinState.Lose)]
-        [InlineData("50005", "1,2,6,10,11", null, null, WinState.Lose)]
+        [InlineData("50004", "1,2,6,10,11", null, null, WinState.With)]
+        [InlineData("50005", "1,2,6,10,11", null, null, WinState.With)]
         [InlineData("50004", "1,2,7,10,11", null, null, WinState.Win)]
         public void SettlesShiyiXuanwuBets(string id, string draw, string betContent, string position, WinState expected)
         {
