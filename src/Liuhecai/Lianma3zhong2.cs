@@ -95,7 +95,8 @@ namespace Lottery.Award.Calculation.Liuhecai
                 // The seventh drawn number is excluded, so a match on it never counts.
                 int normalCount = gameResult.Take(6).Except(bs).Count();
 
-                result.WinState = (normalCount == 4) ? WinState.Win : WinState.Lose;
+                // Two hits leave four and three hits leave three; both win.
+                result.WinState = (normalCount <= 4) ? WinState.Win : WinState.Lose;
                 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

@@ -82,9 +82,9 @@ namespace Lottery.Award.Calculation.Liuhecai
 
                 int normalCount = gameResult.Take(6).Except(bs).Count();
 
-                // Five of six surviving means exactly one of the four picks was a regular number.
-                // Two or more hits leave four or fewer, which loses.
-                result.WinState = (normalCount == 5) ? WinState.Win : WinState.Lose;
+                // Fewer than six surviving means at least one of the four picks was a regular
+                // number, which wins.
+                result.WinState = (normalCount < 6) ? WinState.Win : WinState.Lose;
                 
                 result.SetCode(Lottery.Lib.Response.Code.Success);              
             }

@@ -26,6 +26,9 @@ namespace Lottery.Award.Tests
         // 连码：二全中: both picks must be regular numbers, not the special number.
         [InlineData("60026", "6,7,8,9,10,11,12", "6,7", null, WinState.Win)]
         [InlineData("60026", "6,8,9,10,11,12,7", "6,7", null, WinState.Lose)]
+        // 连码：三中二 also wins on three regular hits, and 四中一 on two.
+        [InlineData("60025", "6,7,8,9,10,11,12", "6,7,8", null, WinState.Win)]
+        [InlineData("60029", "6,7,10,11,12,13,14", "6,7,8,9", null, WinState.Win)]
         // 特码：生肖 鼠 (0) in the pinned year 2020 holds 1, 13, 25, 37 and 49.
         [InlineData("60050", "2,3,4,5,6,8,13", "0", null, WinState.Win)]
         [InlineData("60050", "2,3,4,5,6,8,14", "0", null, WinState.Lose)]
