@@ -11,7 +11,7 @@ namespace Lottery.Award.Calculation.SanD
     /// </summary>
     internal sealed class DaxiaodanshuangQian2Dashuang : WinFunction3DBase
     {
-        public override string Id { get { return "DaxiaodanshuangQian2Dashuang"; } }
+        public override string Id { get { return "a13"; } }
         public override string Name { get { return "大小单双前二：大双"; } }
 
         public override Result Execute(List<int> gameResult, string betContent = null, string position = null)

@@ -14,6 +14,8 @@ namespace Lottery.Award.Tests
         // 大 on the first ball: 7 is big, 3 is not.
         [InlineData("30000", "7,5,2", null, "0", WinState.Win)]
         [InlineData("30000", "3,5,2", null, "0", WinState.Lose)]
+        // 大小单双前二：大双 by its short code: 8 is big and 0 even.
+        [InlineData("a13", "8,0,1", null, null, WinState.Win)]
         // 双面红区35: five red balls, then two back balls that the red bet does not see.
         [InlineData("SMHQ35", "4,11,19,26,35,7,12", "19", null, WinState.Win)]
         [InlineData("SMHQ35", "4,11,19,26,35,7,12", "7", null, WinState.Lose)]
